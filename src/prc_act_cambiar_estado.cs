@@ -340,4 +340,123 @@ namespace GeneXus.Programs
       private short aP3_c ;
    }
 
+   public class prc_act_cambiar_estado__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new UpdateCursor(def[2])
+         ,new ForEachCursor(def[3])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP002J2;
+            prmP002J2 = new Object[] {
+            new object[] {"@AV10TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV11TARE_ESTADO", System.Data.SqlDbType.Decimal,10,0}
+            };
+            Object[] prmP002J3;
+            prmP002J3 = new Object[] {
+            new object[] {"@AV10TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV8TARE_ID", System.Data.SqlDbType.Decimal,10,0}
+            };
+            Object[] prmP002J4;
+            prmP002J4 = new Object[] {
+            new object[] {"@TARE_ESTADO", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@TARE_ID", System.Data.SqlDbType.Decimal,10,0}
+            };
+            Object[] prmP002J5;
+            prmP002J5 = new Object[] {
+            new object[] {"@AV10TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV8TARE_ID", System.Data.SqlDbType.Decimal,10,0}
+            };
+            def = new CursorDef[] {
+                new CursorDef("P002J2", "SELECT TOP 1 [TABL_EST_ID], [TABL_ID], [TABL_EST_NOMBRE] FROM [TMTABLERO20] WHERE [TABL_ID] = @AV10TABL_ID and [TABL_EST_ID] = @AV11TARE_ESTADO ORDER BY [TABL_ID], [TABL_EST_ID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP002J2,1, GxCacheFrequency.OFF ,false ,true )
+               ,new CursorDef("P002J3", "SELECT TOP 1 T1.[TARE_ID], T1.[TABL_ID], T2.[TABL_EST_NOMBRE] AS TARE_EST_NOMBRE, T1.[TARE_DESCRIPCION], T1.[TARE_ESTADO] AS TARE_ESTADO FROM ([TMTAREAS10] T1 LEFT JOIN [TMTABLERO20] T2 ON T2.[TABL_ID] = T1.[TABL_ID] AND T2.[TABL_EST_ID] = T1.[TARE_ESTADO]) WHERE T1.[TABL_ID] = @AV10TABL_ID and T1.[TARE_ID] = @AV8TARE_ID ORDER BY T1.[TABL_ID], T1.[TARE_ID] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, true, this, prmP002J3,1, GxCacheFrequency.OFF ,false ,true )
+               ,new CursorDef("P002J4", "UPDATE [TMTAREAS10] SET [TARE_ESTADO]=@TARE_ESTADO  WHERE [TABL_ID] = @TABL_ID AND [TARE_ID] = @TARE_ID", GxErrorMask.GX_NOMASK,prmP002J4)
+               ,new CursorDef("P002J5", "SELECT [TARE_ACT_ESTADO_PLAY], [TARE_ACT_USUARIO], [TARE_ID], [TABL_ID], [TARE_ACT_DESCRIPCION], [TARE_ACT_ID] FROM [TMTAREAS30] WHERE ([TABL_ID] = @AV10TABL_ID and [TARE_ID] = @AV8TARE_ID) AND ([TARE_ACT_ESTADO_PLAY] = 'P') ORDER BY [TABL_ID], [TARE_ID], [TARE_ACT_ID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP002J5,100, GxCacheFrequency.OFF ,false ,true )
+             };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                  return;
+               case 1 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                  ((long[]) buf[6])[0] = rslt.getLong(5);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                  return;
+               case 3 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((long[]) buf[4])[0] = rslt.getLong(3);
+                  ((long[]) buf[5])[0] = rslt.getLong(4);
+                  ((string[]) buf[6])[0] = rslt.getVarchar(5);
+                  ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                  ((long[]) buf[8])[0] = rslt.getLong(6);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  return;
+               case 1 :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  return;
+               case 2 :
+                  if ( (bool)parms[0] )
+                  {
+                     stmt.setNull( 1 , System.Data.SqlDbType.Decimal );
+                  }
+                  else
+                  {
+                     stmt.SetParameter(1, (long)parms[1]);
+                  }
+                  stmt.SetParameter(2, (long)parms[2]);
+                  stmt.SetParameter(3, (long)parms[3]);
+                  return;
+               case 3 :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -487,4 +487,154 @@ namespace GeneXus.Programs {
 
 	}
 
+	public class prc_act_cargar_proyectos_sdt__default : GeneXus.Data.NTier.DataStoreHelperBase, GeneXus.Data.NTier.IDataStoreHelper
+	{
+		public GeneXus.Data.NTier.ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new GeneXus.Data.NTier.Cursor[] {
+				new GeneXus.Data.NTier.ForEachCursor(def[0])
+				,new GeneXus.Data.NTier.ForEachCursor(def[1])
+				,new GeneXus.Data.NTier.ForEachCursor(def[2])
+				,new GeneXus.Data.NTier.ForEachCursor(def[3])
+			};
+		}
+
+		protected Object[] conditional_P002P5( GeneXus.Application.IGxContext context ,
+											   GeneXus.Utils.GxSimpleCollection<string> AV17LIST_USUARIO )
+		{
+			System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+			string scmdbuf;
+			System.Collections.Generic.List<Object[]> GXv_Object1 = new System.Collections.Generic.List<Object[]>();
+			scmdbuf = "SELECT [RProyUsu], [RProyEstReg], [ProyId] FROM [ACTPROY20]";
+			sWhereString.Append(" WHERE ([ProyId] = @AV13ProyId)");
+			if ( AV17LIST_USUARIO.Count == 0 )
+			{
+				sWhereString.Append(" and (1 = 0)");
+			}
+			else
+			{
+				sWhereString.Append(" and ([RProyUsu] IN (");
+				for ( int i = 1 ; i <= AV17LIST_USUARIO.Count ; i++ )
+				{
+					sWhereString.Append((i > 1 ? ", " : "")+"@AV17LIST_USUARIO"+i);
+					GXv_Object1.Add(new Object[] {"@AV17LIST_USUARIO"+i, AV17LIST_USUARIO.Item(i)});
+				}
+				sWhereString.Append("))");
+			}
+			sWhereString.Append(" and ([RProyEstReg] = 'A')");
+			scmdbuf = scmdbuf + sWhereString.ToString();
+			scmdbuf = scmdbuf + " ORDER BY [ProyId], [RProyUsu]";
+			return new Object[] {scmdbuf, GXv_Object1.ToArray()};
+		}
+
+		public override Object[] getDynamicStatement( int cursor ,
+													  GeneXus.Application.IGxContext context ,
+													  Object[] dynConstraints )
+		{
+			switch ( cursor )
+			{
+				case 3 :
+					return conditional_P002P5(context, (GeneXus.Utils.GxSimpleCollection<string>)dynConstraints[1] );
+			}
+			return base.getDynamicStatement(cursor, context, dynConstraints);
+		}
+
+		private static GeneXus.Data.NTier.CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP002P2;
+				prmP002P2 = new Object[] {
+				new Object[] {"@AV8TABL_ID",System.Data.SqlDbType.Decimal,10,0} ,
+				new Object[] {"@AV16TARE_ID",System.Data.SqlDbType.Decimal,10,0}
+				};
+				Object[] prmP002P3;
+				prmP002P3 = new Object[] {
+				new Object[] {"@AV8TABL_ID",System.Data.SqlDbType.Decimal,10,0} ,
+				new Object[] {"@AV16TARE_ID",System.Data.SqlDbType.Decimal,10,0}
+				};
+				Object[] prmP002P4;
+				prmP002P4 = new Object[] {
+				};
+				Object[] prmP002P5;
+				prmP002P5 = new Object[] {
+				new Object[] {"@AV13ProyId",System.Data.SqlDbType.NVarChar,20,0}
+				};
+				def = new GeneXus.Data.NTier.CursorDef[] {
+					new GeneXus.Data.NTier.CursorDef("P002P2", "SELECT TOP 1 T1.[TARE_ID], T1.[TABL_ID], T1.[TARE_PROYID] AS TARE_PROYID, T2.[ProyNom] AS TARE_PROYNOM FROM ([TMTAREAS10] T1 LEFT JOIN [ACTPROY10] T2 ON T2.[ProyId] = T1.[TARE_PROYID]) WHERE T1.[TABL_ID] = @AV8TABL_ID and T1.[TARE_ID] = @AV16TARE_ID ORDER BY T1.[TABL_ID], T1.[TARE_ID] ",false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002P2,1, GeneXus.Data.NTier.GxCacheFrequency.OFF ,false,true )
+					,new GeneXus.Data.NTier.CursorDef("P002P3", "SELECT TOP 1 T1.[TARE_ID], T1.[TABL_ID], T1.[TARE_PROYID] AS TARE_PROYID, T2.[ProyNom] AS TARE_PROYNOM FROM ([TMTAREAS10] T1 LEFT JOIN [ACTPROY10] T2 ON T2.[ProyId] = T1.[TARE_PROYID]) WHERE T1.[TABL_ID] = @AV8TABL_ID and T1.[TARE_ID] = @AV16TARE_ID ORDER BY T1.[TABL_ID], T1.[TARE_ID] ",false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002P3,1, GeneXus.Data.NTier.GxCacheFrequency.OFF ,false,true )
+					,new GeneXus.Data.NTier.CursorDef("P002P4", "SELECT [ProyEstReg], [ProyEstado], [ProyId], [ProyClie], [ProyNom], [ProyEdit], [ProyClieId], [ProyAreSolId], [ProyAreSol], [ProySolPor], [ProyFchSol] FROM [ACTPROY10] WHERE ([ProyEstReg] = 'A') AND ([ProyEstado] = 'A') ORDER BY [ProyId] ",false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002P4,100, GeneXus.Data.NTier.GxCacheFrequency.OFF ,false,false )
+					,new GeneXus.Data.NTier.CursorDef("P002P5", "scmdbuf",false, GeneXus.Data.NTier.GxErrorMask.GX_NOMASK | GeneXus.Data.NTier.GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002P5,1, GeneXus.Data.NTier.GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+								GeneXus.Data.NTier.IFieldGetter rslt ,
+								Object[] buf )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+				case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((string[]) buf[2])[0] = rslt.getVarchar(3);
+					((bool[]) buf[3])[0] = rslt.wasNull(3);
+					((string[]) buf[4])[0] = rslt.getVarchar(4);
+					((bool[]) buf[5])[0] = rslt.wasNull(4);
+					return;
+				case 2 :
+					((string[]) buf[0])[0] = rslt.getString(1, 1);
+					((bool[]) buf[1])[0] = rslt.wasNull(1);
+					((string[]) buf[2])[0] = rslt.getString(2, 1);
+					((bool[]) buf[3])[0] = rslt.wasNull(2);
+					((string[]) buf[4])[0] = rslt.getVarchar(3);
+					((string[]) buf[5])[0] = rslt.getVarchar(4);
+					((bool[]) buf[6])[0] = rslt.wasNull(4);
+					((string[]) buf[7])[0] = rslt.getVarchar(5);
+					((bool[]) buf[8])[0] = rslt.wasNull(5);
+					((string[]) buf[9])[0] = rslt.getVarchar(6);
+					((bool[]) buf[10])[0] = rslt.wasNull(6);
+					((long[]) buf[11])[0] = rslt.getLong(7);
+					((bool[]) buf[12])[0] = rslt.wasNull(7);
+					((long[]) buf[13])[0] = rslt.getLong(8);
+					((bool[]) buf[14])[0] = rslt.wasNull(8);
+					((string[]) buf[15])[0] = rslt.getVarchar(9);
+					((bool[]) buf[16])[0] = rslt.wasNull(9);
+					((string[]) buf[17])[0] = rslt.getVarchar(10);
+					((bool[]) buf[18])[0] = rslt.wasNull(10);
+					((DateTime[]) buf[19])[0] = rslt.getGXDate(11);
+					((bool[]) buf[20])[0] = rslt.wasNull(11);
+					return;
+				case 3 :
+					((string[]) buf[0])[0] = rslt.getVarchar(1);
+					((string[]) buf[1])[0] = rslt.getString(2, 1);
+					((bool[]) buf[2])[0] = rslt.wasNull(2);
+					((string[]) buf[3])[0] = rslt.getVarchar(3);
+					return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+								   GeneXus.Data.NTier.IFieldSetter stmt ,
+								   Object[] parms )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+				case 1 :
+					stmt.SetParameter(1, (long)parms[0]);
+					stmt.SetParameter(2, (long)parms[1]);
+					return;
+				case 3 :
+					stmt.SetParameter(1, (string)parms[0]);
+					return;
+			}
+		}
+
+	}
+
 }

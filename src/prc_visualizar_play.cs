@@ -233,4 +233,102 @@ namespace GeneXus.Programs {
 
    }
 
+   public class prc_visualizar_play__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP006Q2;
+            prmP006Q2 = new Object[] {
+            new object[] {"@AV12TARE_ACT_USUARIO", System.Data.SqlDbType.NVarChar,40,0} ,
+            new object[] {"@AV8TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV9TARE_ID", System.Data.SqlDbType.Decimal,10,0}
+            };
+            Object[] prmP006Q3;
+            prmP006Q3 = new Object[] {
+            new object[] {"@AV8TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV9TARE_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV12TARE_ACT_USUARIO", System.Data.SqlDbType.NVarChar,40,0}
+            };
+            Object[] prmP006Q4;
+            prmP006Q4 = new Object[] {
+            new object[] {"@AV8TABL_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV9TARE_ID", System.Data.SqlDbType.Decimal,10,0} ,
+            new object[] {"@AV12TARE_ACT_USUARIO", System.Data.SqlDbType.NVarChar,40,0}
+            };
+            def = new CursorDef[] {
+                new CursorDef("P006Q2", "SELECT TOP 1 [TARE_ACT_ESTADO_PLAY], [TARE_ACT_USUARIO], [TARE_ID], [TABL_ID], [TARE_ACT_ID] FROM [TMTAREAS30] WHERE ([TARE_ACT_USUARIO] = @AV12TARE_ACT_USUARIO) AND ([TABL_ID] = @AV8TABL_ID and [TARE_ID] = @AV9TARE_ID) AND ([TARE_ACT_ESTADO_PLAY] = 'P') ORDER BY [TABL_ID], [TARE_ID], [TARE_ACT_ID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP006Q2,1, GxCacheFrequency.OFF ,false ,true )
+               ,new CursorDef("P006Q3", "SELECT TOP 1 [TARE_USUARIO_REG], [TARE_ID], [TABL_ID] FROM [TMTAREAS10] WHERE ([TABL_ID] = @AV8TABL_ID and [TARE_ID] = @AV9TARE_ID) AND ([TARE_USUARIO_REG] = @AV12TARE_ACT_USUARIO) ORDER BY [TABL_ID], [TARE_ID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP006Q3,1, GxCacheFrequency.OFF ,false ,true )
+               ,new CursorDef("P006Q4", "SELECT TOP 1 [TARE_RESP_USUARIO], [TARE_ID], [TABL_ID] FROM [TMTAREAS20] WHERE [TABL_ID] = @AV8TABL_ID and [TARE_ID] = @AV9TARE_ID and [TARE_RESP_USUARIO] = @AV12TARE_ACT_USUARIO ORDER BY [TABL_ID], [TARE_ID], [TARE_RESP_USUARIO] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this, prmP006Q4,1, GxCacheFrequency.OFF ,false ,true )
+             };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getString(1, 1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(2);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(2);
+                  ((long[]) buf[4])[0] = rslt.getLong(3);
+                  ((long[]) buf[5])[0] = rslt.getLong(4);
+                  ((long[]) buf[6])[0] = rslt.getLong(5);
+                  return;
+               case 1 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((bool[]) buf[1])[0] = rslt.wasNull(1);
+                  ((long[]) buf[2])[0] = rslt.getLong(2);
+                  ((long[]) buf[3])[0] = rslt.getLong(3);
+                  return;
+               case 2 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  return;
+         }
+      }
+
+      public void setParameters( int cursor ,
+                                 IFieldSetter stmt ,
+                                 Object[] parms )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  stmt.SetParameter(1, (string)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  stmt.SetParameter(3, (long)parms[2]);
+                  return;
+               case 1 :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  stmt.SetParameter(3, (string)parms[2]);
+                  return;
+               case 2 :
+                  stmt.SetParameter(1, (long)parms[0]);
+                  stmt.SetParameter(2, (long)parms[1]);
+                  stmt.SetParameter(3, (string)parms[2]);
+                  return;
+         }
+      }
+
+   }
+
 }

@@ -40,7 +40,7 @@ namespace GeneXus.Programs {
          // their cost is paid once per page load.
          if ( StringUtil.StrCmp(AV5httprequest.Method, "GET") == 0 )
          {
-            new prc_completardatos_actividades(context ).execute( ) ;
+            new prc_completardatos(context ).execute( ) ;
             new prc_totalizar_actividades(context ).execute( ref  AV22TABL_ID) ;
             AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
             // Clears the project-edit session slot so a later insert form does not reuse data left
@@ -158,7 +158,7 @@ namespace GeneXus.Programs {
          AV17sel_sdt_act_usuario = GXt_objcol_Sdtsdt_act_usuario1;
          AV27Websession.Set("ses_sdt_act_usuario_xsel", AV17sel_sdt_act_usuario.ToJSonString(false));
          GXt_objcol_Sdtsdt_act_etiqueta2 = AV16sel_sdt_act_etiqueta;
-         new prc_act_cargar_etiqueta_tarea(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
+         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AV16sel_sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta_xsel", AV16sel_sdt_act_etiqueta.ToJSonString(false));
@@ -204,7 +204,7 @@ namespace GeneXus.Programs {
       protected void E211J2( )
       {
          GXt_int3 = (short)(AV6coderror);
-         new prc_act_cambiar_estado(context ).execute( ref  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  GXt_int3) ;
+         new prc_act_cambiar_estado(context ).execute(  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  GXt_int3) ;
          AV6coderror = GXt_int3;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( (decimal)(AV7Des_TABL_EST_ID), 10, 0));
@@ -265,7 +265,7 @@ namespace GeneXus.Programs {
          AV13sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta", AV13sdt_act_etiqueta.ToJSonString(false));
          GXt_objcol_Sdtsdt_act_etiqueta2 = AV16sel_sdt_act_etiqueta;
-         new prc_act_cargar_etiqueta_tarea(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
+         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AV16sel_sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta_xsel", AV16sel_sdt_act_etiqueta.ToJSonString(false));

@@ -371,6 +371,14 @@ namespace GeneXus.Programs {
 
 	public class prc_act_lista_mis_superiores__default : DataStoreHelperBase, IDataStoreHelper
 	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			};
+		}
+
 		public void getResults( int cursor ,
 								IFieldGetter rslt ,
 								Object[] buf )
