@@ -61,9 +61,9 @@ namespace GeneXus.Application
       {
          if ( connection == null )
          {
-            connection = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("TAREAS_DB") + ";Version=3;FailIfMissing=True");
+            connection = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("TAREAS_DB") + ";Version=3;FailIfMissing=True;Journal Mode=WAL");
             connection.Open();
-            using ( SqliteCommand pragma = new SqliteCommand("PRAGMA busy_timeout=10000; PRAGMA journal_mode=WAL;", connection) )
+            using ( SqliteCommand pragma = new SqliteCommand("PRAGMA busy_timeout=10000;", connection) )
                pragma.ExecuteNonQuery();
          }
          if ( write && transaction == null )

@@ -43,7 +43,7 @@ namespace Tareas.Tests
 
       static SqliteConnection Connect( )
       {
-         SqliteConnection connection = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("TAREAS_DB") + ";Version=3");
+         SqliteConnection connection = new SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("TAREAS_DB") + ";Version=3;Journal Mode=WAL");
          connection.Open();
          return connection;
       }
