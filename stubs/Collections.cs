@@ -51,11 +51,6 @@ namespace GeneXus.Utils
          return items[index - 1];
       }
 
-      public void Clear( )
-      {
-         items.Clear();
-      }
-
       public string ToJSonString( bool includeState)
       {
          return JsonConvert.SerializeObject(items, SdtContract.Settings);

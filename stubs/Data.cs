@@ -105,7 +105,6 @@ namespace GeneXus.Data.NTier
       string getString( int i, int len);
       string getVarchar( int i);
       DateTime getGXDate( int i);
-      DateTime getGXDateTime( int i);
       bool wasNull( int i);
    }
 
@@ -263,17 +262,10 @@ namespace GeneXus.Data.NTier
 
       public DateTime getGXDate( int i)
       {
-         return getGXDateTime(i).Date;
-      }
-
-      public DateTime getGXDateTime( int i)
-      {
-         if ( wasNull(i) )
-            return DateTime.MinValue;
-         if ( At(i) is DateTime )
-            return (DateTime)At(i);
          DateTime d;
-         return DateTime.TryParse(getVarchar(i), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d) ? d : DateTime.MinValue;
+         if ( At(i) is DateTime )
+            return ((DateTime)At(i)).Date;
+         return DateTime.TryParse(getVarchar(i), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d) ? d.Date : DateTime.MinValue;
       }
    }
 

@@ -68,9 +68,7 @@ namespace GeneXus.Http
       public IGxContext context ;
       public bool IsMain ;
       public bool isStatic ;
-      protected bool jsOutputEnabled = true ;
       private int nextPar ;
-      protected Dictionary<string, string> eventMetadata = new Dictionary<string, string>();
 
       public msglist GX_msglist
       {
@@ -191,18 +189,14 @@ namespace GeneXus.Http
 
       protected void setEventMetadata( string evt, string metadata )
       {
-         string prev;
-         eventMetadata[evt] = eventMetadata.TryGetValue(evt, out prev) ? prev + metadata : metadata;
       }
 
       protected void disableJsOutput( )
       {
-         jsOutputEnabled = false;
       }
 
       protected void enableJsOutput( )
       {
-         jsOutputEnabled = true;
       }
 
       protected void DoAjaxLoad( int gridId, GXWebRow row )
