@@ -5,7 +5,6 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using System.Threading;
 namespace GeneXus.Programs
 {
 	public class prc_act_cargar_etiqueta : GXProcedure
@@ -41,39 +40,6 @@ namespace GeneXus.Programs
          executePrivate();
          aP0_TABL_ID=this.AV8TABL_ID;
          aP1_sdt_act_etiqueta=this.AV9sdt_act_etiqueta;
-      }
-
-      public GXBaseCollection<Sdtsdt_act_etiqueta> executeUdp( ref long aP0_TABL_ID )
-      {
-         execute(ref aP0_TABL_ID, out aP1_sdt_act_etiqueta);
-         return AV9sdt_act_etiqueta ;
-      }
-
-      public void executeSubmit( ref long aP0_TABL_ID ,
-                                 out GXBaseCollection<Sdtsdt_act_etiqueta> aP1_sdt_act_etiqueta )
-      {
-         prc_act_cargar_etiqueta objprc_act_cargar_etiqueta;
-         objprc_act_cargar_etiqueta = new prc_act_cargar_etiqueta();
-         objprc_act_cargar_etiqueta.AV8TABL_ID = aP0_TABL_ID;
-         objprc_act_cargar_etiqueta.AV9sdt_act_etiqueta = new GXBaseCollection<Sdtsdt_act_etiqueta>( context, "sdt_act_etiqueta", "Intranetu8") ;
-         objprc_act_cargar_etiqueta.context.SetSubmitInitialConfig(context);
-         objprc_act_cargar_etiqueta.initialize();
-         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objprc_act_cargar_etiqueta);
-         aP0_TABL_ID=this.AV8TABL_ID;
-         aP1_sdt_act_etiqueta=this.AV9sdt_act_etiqueta;
-      }
-
-      private void executePrivateCatch( Object stateInfo )
-      {
-         try
-         {
-            ((prc_act_cargar_etiqueta)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("Design", e);
-            throw;
-         }
       }
 
       void executePrivate( )

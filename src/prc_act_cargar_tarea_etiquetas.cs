@@ -5,7 +5,6 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using System.Threading;
 namespace GeneXus.Programs
 {
 	public class prc_act_cargar_tarea_etiquetas : GXProcedure
@@ -43,42 +42,6 @@ namespace GeneXus.Programs
          executePrivate();
          aP0_TABL_ID=this.AV8TABL_ID;
          aP2_sdt_act_etiqueta=this.AV10sdt_act_etiqueta;
-      }
-
-      public GXBaseCollection<Sdtsdt_act_etiqueta> executeUdp( ref long aP0_TABL_ID ,
-                                                              long aP1_TARE_ID )
-      {
-         execute(ref aP0_TABL_ID, aP1_TARE_ID, out aP2_sdt_act_etiqueta);
-         return AV10sdt_act_etiqueta ;
-      }
-
-      public void executeSubmit( ref long aP0_TABL_ID ,
-                                 long aP1_TARE_ID ,
-                                 out GXBaseCollection<Sdtsdt_act_etiqueta> aP2_sdt_act_etiqueta )
-      {
-         prc_act_cargar_tarea_etiquetas objprc_act_cargar_tarea_etiquetas;
-         objprc_act_cargar_tarea_etiquetas = new prc_act_cargar_tarea_etiquetas();
-         objprc_act_cargar_tarea_etiquetas.AV8TABL_ID = aP0_TABL_ID;
-         objprc_act_cargar_tarea_etiquetas.AV9TARE_ID = aP1_TARE_ID;
-         objprc_act_cargar_tarea_etiquetas.AV10sdt_act_etiqueta = new GXBaseCollection<Sdtsdt_act_etiqueta>( context, "sdt_act_etiqueta", "Intranetu8") ;
-         objprc_act_cargar_tarea_etiquetas.context.SetSubmitInitialConfig(context);
-         objprc_act_cargar_tarea_etiquetas.initialize();
-         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objprc_act_cargar_tarea_etiquetas);
-         aP0_TABL_ID=this.AV8TABL_ID;
-         aP2_sdt_act_etiqueta=this.AV10sdt_act_etiqueta;
-      }
-
-      private void executePrivateCatch( Object stateInfo )
-      {
-         try
-         {
-            ((prc_act_cargar_tarea_etiquetas)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("Design", e);
-            throw;
-         }
       }
 
       void executePrivate( )

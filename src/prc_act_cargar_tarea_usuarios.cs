@@ -5,7 +5,6 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using System.Threading;
 namespace GeneXus.Programs
 {
 	public class prc_act_cargar_tarea_usuarios : GXProcedure
@@ -43,42 +42,6 @@ namespace GeneXus.Programs
          executePrivate();
          aP0_TABL_ID=this.AV8TABL_ID;
          aP2_sdt_act_usuario=this.AV10sdt_act_usuario;
-      }
-
-      public GXBaseCollection<Sdtsdt_act_usuario> executeUdp( ref long aP0_TABL_ID ,
-                                                             long aP1_TARE_ID )
-      {
-         execute(ref aP0_TABL_ID, aP1_TARE_ID, out aP2_sdt_act_usuario);
-         return AV10sdt_act_usuario ;
-      }
-
-      public void executeSubmit( ref long aP0_TABL_ID ,
-                                 long aP1_TARE_ID ,
-                                 out GXBaseCollection<Sdtsdt_act_usuario> aP2_sdt_act_usuario )
-      {
-         prc_act_cargar_tarea_usuarios objprc_act_cargar_tarea_usuarios;
-         objprc_act_cargar_tarea_usuarios = new prc_act_cargar_tarea_usuarios();
-         objprc_act_cargar_tarea_usuarios.AV8TABL_ID = aP0_TABL_ID;
-         objprc_act_cargar_tarea_usuarios.AV9TARE_ID = aP1_TARE_ID;
-         objprc_act_cargar_tarea_usuarios.AV10sdt_act_usuario = new GXBaseCollection<Sdtsdt_act_usuario>( context, "sdt_act_usuario", "Intranetu8") ;
-         objprc_act_cargar_tarea_usuarios.context.SetSubmitInitialConfig(context);
-         objprc_act_cargar_tarea_usuarios.initialize();
-         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objprc_act_cargar_tarea_usuarios);
-         aP0_TABL_ID=this.AV8TABL_ID;
-         aP2_sdt_act_usuario=this.AV10sdt_act_usuario;
-      }
-
-      private void executePrivateCatch( Object stateInfo )
-      {
-         try
-         {
-            ((prc_act_cargar_tarea_usuarios)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("Design", e);
-            throw;
-         }
       }
 
       void executePrivate( )

@@ -5,7 +5,6 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using System.Threading;
 namespace GeneXus.Programs
 {
 	public class prc_act_usuarios_tablero : GXProcedure
@@ -41,39 +40,6 @@ namespace GeneXus.Programs
          executePrivate();
          aP0_TABL_ID=this.AV8TABL_ID;
          aP1_sdt_act_usuario=this.AV9sdt_act_usuario;
-      }
-
-      public GXBaseCollection<Sdtsdt_act_usuario> executeUdp( ref long aP0_TABL_ID )
-      {
-         execute(ref aP0_TABL_ID, out aP1_sdt_act_usuario);
-         return AV9sdt_act_usuario ;
-      }
-
-      public void executeSubmit( ref long aP0_TABL_ID ,
-                                 out GXBaseCollection<Sdtsdt_act_usuario> aP1_sdt_act_usuario )
-      {
-         prc_act_usuarios_tablero objprc_act_usuarios_tablero;
-         objprc_act_usuarios_tablero = new prc_act_usuarios_tablero();
-         objprc_act_usuarios_tablero.AV8TABL_ID = aP0_TABL_ID;
-         objprc_act_usuarios_tablero.AV9sdt_act_usuario = new GXBaseCollection<Sdtsdt_act_usuario>( context, "sdt_act_usuario", "Intranetu8") ;
-         objprc_act_usuarios_tablero.context.SetSubmitInitialConfig(context);
-         objprc_act_usuarios_tablero.initialize();
-         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objprc_act_usuarios_tablero);
-         aP0_TABL_ID=this.AV8TABL_ID;
-         aP1_sdt_act_usuario=this.AV9sdt_act_usuario;
-      }
-
-      private void executePrivateCatch( Object stateInfo )
-      {
-         try
-         {
-            ((prc_act_usuarios_tablero)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("Design", e);
-            throw;
-         }
       }
 
       void executePrivate( )

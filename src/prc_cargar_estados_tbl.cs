@@ -5,7 +5,6 @@ using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
-using System.Threading;
 namespace GeneXus.Programs
 {
 	public class prc_cargar_estados_tbl : GXProcedure
@@ -43,42 +42,6 @@ namespace GeneXus.Programs
          executePrivate();
          aP0_TABL_ID=this.AV8TABL_ID;
          aP2_sdt_act_estado=this.AV10sdt_act_estado;
-      }
-
-      public GXBaseCollection<Sdtsdt_act_estado> executeUdp( ref long aP0_TABL_ID ,
-                                                            long aP1_TABL_EST_ID )
-      {
-         execute(ref aP0_TABL_ID, aP1_TABL_EST_ID, out aP2_sdt_act_estado);
-         return AV10sdt_act_estado ;
-      }
-
-      public void executeSubmit( ref long aP0_TABL_ID ,
-                                 long aP1_TABL_EST_ID ,
-                                 out GXBaseCollection<Sdtsdt_act_estado> aP2_sdt_act_estado )
-      {
-         prc_cargar_estados_tbl objprc_cargar_estados_tbl;
-         objprc_cargar_estados_tbl = new prc_cargar_estados_tbl();
-         objprc_cargar_estados_tbl.AV8TABL_ID = aP0_TABL_ID;
-         objprc_cargar_estados_tbl.AV9TABL_EST_ID = aP1_TABL_EST_ID;
-         objprc_cargar_estados_tbl.AV10sdt_act_estado = new GXBaseCollection<Sdtsdt_act_estado>( context, "sdt_act_estado", "Intranetu8") ;
-         objprc_cargar_estados_tbl.context.SetSubmitInitialConfig(context);
-         objprc_cargar_estados_tbl.initialize();
-         ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objprc_cargar_estados_tbl);
-         aP0_TABL_ID=this.AV8TABL_ID;
-         aP2_sdt_act_estado=this.AV10sdt_act_estado;
-      }
-
-      private void executePrivateCatch( Object stateInfo )
-      {
-         try
-         {
-            ((prc_cargar_estados_tbl)stateInfo).executePrivate();
-         }
-         catch ( Exception e )
-         {
-            GXUtil.SaveToEventLog("Design", e);
-            throw;
-         }
       }
 
       void executePrivate( )
