@@ -108,7 +108,6 @@ namespace GeneXus.Programs
       private long[] P002T2_A90TABL_ETIQ_ID ;
       private string[] P002T2_A91TABL_ETIQ_NOMBRE ;
       private bool[] P002T2_n91TABL_ETIQ_NOMBRE ;
-      private GXBaseCollection<Sdtsdt_act_etiqueta> aP1_sdt_act_etiqueta ;
       private GXBaseCollection<Sdtsdt_act_etiqueta> AV9sdt_act_etiqueta ;
       private Sdtsdt_act_etiqueta AV10sdt_act_etiquetaitem ;
    }

@@ -115,7 +115,6 @@ namespace GeneXus.Programs
       private long[] P002U2_A90TABL_ETIQ_ID ;
       private string[] P002U2_A91TABL_ETIQ_NOMBRE ;
       private bool[] P002U2_n91TABL_ETIQ_NOMBRE ;
-      private GXBaseCollection<Sdtsdt_act_etiqueta> aP2_sdt_act_etiqueta ;
       private GXBaseCollection<Sdtsdt_act_etiqueta> AV10sdt_act_etiqueta ;
       private Sdtsdt_act_etiqueta AV11sdt_act_etiquetaitem ;
    }

@@ -125,7 +125,6 @@ namespace GeneXus.Programs
       private bool[] P002S2_n2UseNom ;
       private string[] P002S2_A3UseApePat ;
       private bool[] P002S2_n3UseApePat ;
-      private GXBaseCollection<Sdtsdt_act_usuario> aP2_sdt_act_usuario ;
       private GXBaseCollection<Sdtsdt_act_usuario> AV10sdt_act_usuario ;
       private Sdtsdt_act_usuario AV11sdt_act_usuarioitem ;
    }

@@ -127,7 +127,6 @@ namespace GeneXus.Programs
       private bool[] P002R2_n2UseNom ;
       private string[] P002R2_A3UseApePat ;
       private bool[] P002R2_n3UseApePat ;
-      private GXBaseCollection<Sdtsdt_act_usuario> aP1_sdt_act_usuario ;
       private GXBaseCollection<Sdtsdt_act_usuario> AV9sdt_act_usuario ;
       private Sdtsdt_act_usuario AV10sdt_act_usuarioitem ;
    }

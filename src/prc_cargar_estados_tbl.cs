@@ -128,7 +128,6 @@ namespace GeneXus.Programs
       private long[] P002V2_A71TABL_ID ;
       private string[] P002V2_A75TABL_EST_NOMBRE ;
       private bool[] P002V2_n75TABL_EST_NOMBRE ;
-      private GXBaseCollection<Sdtsdt_act_estado> aP2_sdt_act_estado ;
       private GXBaseCollection<Sdtsdt_act_estado> AV10sdt_act_estado ;
       private Sdtsdt_act_estado AV11sdt_act_estadoitem ;
    }
