@@ -1,4 +1,5 @@
 using System;
+using System.Web;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data;
@@ -162,7 +163,7 @@ namespace GeneXus.Programs
          }
          if ( AV16c == 1 )
          {
-            Gx_msg = "La tarea <B>" + AV13TARE_DESCRIPCION + "</B> ha pasado del estado <B>" + AV15TARE_EST_NOMBRE + "</B> al estado <B>" + AV14TABL_EST_NOMBRE + "</B>.[[success]]";
+            Gx_msg = "La tarea <B>" + HttpUtility.HtmlEncode(AV13TARE_DESCRIPCION) + "</B> ha pasado del estado <B>" + HttpUtility.HtmlEncode(AV15TARE_EST_NOMBRE) + "</B> al estado <B>" + HttpUtility.HtmlEncode(AV14TABL_EST_NOMBRE) + "</B>.[[success]]";
          }
          else
          {

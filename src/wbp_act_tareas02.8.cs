@@ -591,7 +591,7 @@ namespace GeneXus.Programs {
 
 		/// <summary>
 		/// The messages of the request. A trailing [[kind]] (success, danger, ...) becomes the
-		/// message's class; the text is encoded except for the bold tags the procedures use.
+		/// message's class; the rest is markup, as the procedures write it.
 		/// </summary>
 		protected void RenderMessages1J2( )
 		{
@@ -605,7 +605,6 @@ namespace GeneXus.Programs {
 			{
 				Match kind = Regex.Match(GX_msglist.getItemText(idxLst), "\\[\\[(\\w+)\\]\\]");
 				string text = Regex.Replace(GX_msglist.getItemText(idxLst), "\\s*\\[\\[\\w+\\]\\]", "");
-				text = Regex.Replace(GxWebStd.Encode( text), "&lt;(/?)[Bb]&gt;", "<$1b>");
 				context.WriteHtmlText( "<div class=\"gx-message"+(kind.Success ? " alert-"+kind.Groups[1].Value : "")+"\">"+text+"</div>") ;
 				idxLst = (int)(idxLst+1);
 			}

@@ -118,7 +118,7 @@ INSERT INTO ACTPROY20 VALUES ('P001','JPEREZ','A');");
          GxWebRequest request = Run("POST", Query, "JPEREZ", options, "E'CAMBIAR ESTADO'.0001");
          string html = request.Output.ToString();
          Assert.Equal("2", TestDb.Scalar("SELECT TARE_ESTADO FROM TMTAREAS10 WHERE TABL_ID = 1 AND TARE_ID = 1"));
-         Assert.Contains("<div class=\"gx-message alert-success\">La tarea <b>Disenar la portada</b> ha pasado del estado <b>Por hacer</b> al estado <b>En curso</b>.</div>", html);
+         Assert.Contains("<div class=\"gx-message alert-success\">La tarea <B>Disenar la portada</B> ha pasado del estado <B>Por hacer</B> al estado <B>En curso</B>.</div>", html);
          Assert.Contains("TXT_TAREA_00010002\" class=\"css_act_Table_grid_titulo\">Disenar la portada", html);
          Assert.DoesNotContain("TXT_TAREA_00010001", html);
       }

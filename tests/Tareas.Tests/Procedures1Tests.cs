@@ -68,6 +68,9 @@ namespace Tareas.Tests
          Assert.Equal("P", Play(2));
          Assert.Equal("ana|Ana Rojas|prc_act_cambiar_estado|Cambiar Estado|" + msg,
             TestDb.Scalar("SELECT AudUsu || '|' || AudUsuNom || '|' || AudPgm || '|' || AudPgmDes || '|' || AudMsg FROM ACTAUDI10"));
+
+         TestDb.Execute("UPDATE TMTAREAS10 SET TARE_DESCRIPCION = 'Informe <anual> & anexos'");
+         Assert.StartsWith("La tarea <B>Informe &lt;anual&gt; &amp; anexos</B>", CambiarEstado(1, out c));
       }
 
       [Fact]
