@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tareas.Tests
 {
-   public class Procedures2Tests
+   public class ListProcedureTests
    {
       [Fact]
       public void EstadosDestinoSonLosOtrosActivosEnOrden( )

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tareas.Tests
 {
-   public class Procedures1Tests
+   public class ProcedureTests
    {
       const string Tablero = @"
          INSERT INTO NMUSU10 VALUES ('ana','Ana','Rojas','clave1','A'), ('beto','Beto','Paz','clave2','I');
