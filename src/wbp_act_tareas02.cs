@@ -1,7 +1,6 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Utils;
-using GeneXus.Application;
 using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
@@ -12,19 +11,13 @@ using GeneXus.Http.Client;
 using GeneXus.Apis;
 using GeneXus.Mail;
 using GeneXus.Metadata;
-using GeneXus.Utils;
 using GeneXus.Utils.Simple;
 using GeneXus.Reorg;
 using GeneXus.Encryption;
-using GeneXus.Http;
-using GeneXus.Http.Client;
-using GeneXus.Http;
-using GeneXus.Application;
 using GeneXus.Configuration;
 using GeneXus.WebControls;
 using GeneXus.Security;
 using System.Xml.Serialization;
-using GeneXus.Http.Server;
 namespace GeneXus.Programs {
    public partial class wbp_act_tareas02 : GXDataArea
    {
