@@ -146,8 +146,6 @@ namespace GeneXus.Programs
                n598TARE_DESCRIPCION = P002J3_n598TARE_DESCRIPCION[0];
                A123TARE_ESTADO = P002J3_A123TARE_ESTADO[0];
                n123TARE_ESTADO = P002J3_n123TARE_ESTADO[0];
-               A599TARE_EST_NOMBRE = P002J3_A599TARE_EST_NOMBRE[0];
-               n599TARE_EST_NOMBRE = P002J3_n599TARE_EST_NOMBRE[0];
                AV15TARE_EST_NOMBRE = A599TARE_EST_NOMBRE;
                AV13TARE_DESCRIPCION = A598TARE_DESCRIPCION;
                A123TARE_ESTADO = AV11TARE_ESTADO;
@@ -271,8 +269,6 @@ namespace GeneXus.Programs
                }
             }
          );
-         AV30Pgmdesc = "Cambiar Estado";
-         AV29Pgmname = "prc_act_cambiar_estado";
          AV30Pgmdesc = "Cambiar Estado";
          AV29Pgmname = "prc_act_cambiar_estado";
          context.Gx_err = 0;

@@ -226,10 +226,6 @@ namespace GeneXus.Programs {
 							n125TARE_PROYID = P002P2_n125TARE_PROYID[0];
 							A618TARE_PROYNOM = P002P2_A618TARE_PROYNOM[0];
 							n618TARE_PROYNOM = P002P2_n618TARE_PROYNOM[0];
-							// Repeats the assignment from the lines above; the value does not
-							// change.
-							A618TARE_PROYNOM = P002P2_A618TARE_PROYNOM[0];
-							n618TARE_PROYNOM = P002P2_n618TARE_PROYNOM[0];
 							AV12sdt_proyectoitem = new Sdtsdt_proyecto(context);
 							AV12sdt_proyectoitem.gxTpr_Proyid = A125TARE_PROYID;
 							AV12sdt_proyectoitem.gxTpr_Proynom = A618TARE_PROYNOM;
@@ -252,8 +248,6 @@ namespace GeneXus.Programs {
 								A71TABL_ID = P002P3_A71TABL_ID[0];
 								A125TARE_PROYID = P002P3_A125TARE_PROYID[0];
 								n125TARE_PROYID = P002P3_n125TARE_PROYID[0];
-								A618TARE_PROYNOM = P002P3_A618TARE_PROYNOM[0];
-								n618TARE_PROYNOM = P002P3_n618TARE_PROYNOM[0];
 								A618TARE_PROYNOM = P002P3_A618TARE_PROYNOM[0];
 								n618TARE_PROYNOM = P002P3_n618TARE_PROYNOM[0];
 								AV12sdt_proyectoitem = new Sdtsdt_proyecto(context);
@@ -304,10 +298,6 @@ namespace GeneXus.Programs {
 				n476ProySolPor = P002P4_n476ProySolPor[0];
 				A28ProyFchSol = P002P4_A28ProyFchSol[0];
 				n28ProyFchSol = P002P4_n28ProyFchSol[0];
-				A457ProyClie = P002P4_A457ProyClie[0];
-				n457ProyClie = P002P4_n457ProyClie[0];
-				A454ProyAreSol = P002P4_A454ProyAreSol[0];
-				n454ProyAreSol = P002P4_n454ProyAreSol[0];
 				// Copies the project id into AV13ProyId because S124 filters on it, and S124
 				// overwrites A16ProyId from its own cursor.
 				AV13ProyId = A16ProyId;

@@ -109,8 +109,6 @@ namespace GeneXus.Programs {
 					n390OrgEstado = P002Q2_n390OrgEstado[0];
 					A44OrgJUseCod = P002Q2_A44OrgJUseCod[0];
 					n44OrgJUseCod = P002Q2_n44OrgJUseCod[0];
-					A390OrgEstado = P002Q2_A390OrgEstado[0];
-					n390OrgEstado = P002Q2_n390OrgEstado[0];
 					// A blank or null superior code ends the climb at the top of the chart, so
 					// nothing empty is added to the list.
 					if ( String.IsNullOrEmpty(StringUtil.RTrim( A44OrgJUseCod)) )

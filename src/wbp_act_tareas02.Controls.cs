@@ -267,15 +267,12 @@ namespace GeneXus.Programs {
          edtTABL_EST_ID_Jsonclick = "";
          subGridestados_Class = "FreeStyleGrid";
          edtTARE_USUCONS_Jsonclick = "";
-         lblTare_play_html_Caption = "TARE_PLAY_HTML";
          cmbavTare_act_estado_play_Jsonclick = "";
          cmbavTare_act_estado_play.Enabled = 1;
          edtTARE_ID_Jsonclick = "";
-         lblTxt_tarea_Caption = "Tarea";
          subGridtareas_Class = "FreeStyleGrid";
          subGridmiembros_Class = "css_fs_miembros";
          subGridmiembros_Allowcollapsing = 0;
-         lblOpciones_estado_html_Caption = "[Opciones_Estado_HTML]";
          cmbavTare_act_estado_play.Visible = 1;
          edtTARE_DESCRIPCION_Visible = 1;
          lblConfiguraciones_html_Caption = "[Configuraciones_html]";
@@ -298,7 +295,6 @@ namespace GeneXus.Programs {
          edtavTare_id_Visible = 1;
          lblHtml_modal_Caption = "[HTML_Modal]";
          subGridestadosdestino_Allowcollapsing = 0;
-         lblTextestadodestino_Caption = "[Estado_txt]";
          subGridestadosdestino_Backcolorstyle = 0;
          edtavGx_tare_id_Jsonclick = "";
          edtavGx_tare_id_Enabled = 1;

@@ -176,7 +176,6 @@ namespace GeneXus.Programs {
 			);
 			WebComp_Wc = new GeneXus.Http.GXNullWebComponent();
 			AV35Pgmdesc = "Tareas";
-			AV35Pgmdesc = "Tareas";
 			context.Gx_err = 0;
 		}
 	}

@@ -35,7 +35,6 @@ namespace GeneXus.Programs {
 			GridmiembrosContainer.AddObjectProperty("GridName", "Gridmiembros");
 			GridmiembrosContainer.AddObjectProperty("CmpContext", "");
 			GridmiembrosContainer.AddObjectProperty("InMasterPage", "false");
-			GridmiembrosContainer.AddObjectProperty("Class", StringUtil.RTrim( "css_fs_miembros"));
 			GridmiembrosContainer.AddObjectProperty("Class", "css_fs_miembros");
 			GridmiembrosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
 			GridmiembrosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
@@ -92,7 +91,6 @@ namespace GeneXus.Programs {
 			GridestadosContainer.AddObjectProperty("GridName", "Gridestados");
 			GridestadosContainer.AddObjectProperty("CmpContext", "");
 			GridestadosContainer.AddObjectProperty("InMasterPage", "false");
-			GridestadosContainer.AddObjectProperty("Class", StringUtil.RTrim( "FreeStyleGrid"));
 			GridestadosContainer.AddObjectProperty("Class", "FreeStyleGrid");
 			GridestadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
 			GridestadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
@@ -152,7 +150,6 @@ namespace GeneXus.Programs {
 			GridtareasContainer.AddObjectProperty("GridName", "Gridtareas");
 			GridtareasContainer.AddObjectProperty("CmpContext", "");
 			GridtareasContainer.AddObjectProperty("InMasterPage", "false");
-			GridtareasContainer.AddObjectProperty("Class", StringUtil.RTrim( "FreeStyleGrid"));
 			GridtareasContainer.AddObjectProperty("Class", "FreeStyleGrid");
 			GridtareasContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
 			GridtareasContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
@@ -178,16 +175,6 @@ namespace GeneXus.Programs {
 					n597TARE_NRO_ACT = H001J4_n597TARE_NRO_ACT[0] ;
 					A128TARE_FECHA_SOL = H001J4_A128TARE_FECHA_SOL[0] ;
 					n128TARE_FECHA_SOL = H001J4_n128TARE_FECHA_SOL[0] ;
-					A596TARE_USUARIO_APEPAT = H001J4_A596TARE_USUARIO_APEPAT[0] ;
-					n596TARE_USUARIO_APEPAT = H001J4_n596TARE_USUARIO_APEPAT[0] ;
-					A595TARE_USUARIO_NOM = H001J4_A595TARE_USUARIO_NOM[0] ;
-					n595TARE_USUARIO_NOM = H001J4_n595TARE_USUARIO_NOM[0] ;
-					A123TARE_ESTADO = H001J4_A123TARE_ESTADO[0] ;
-					n123TARE_ESTADO = H001J4_n123TARE_ESTADO[0] ;
-					A598TARE_DESCRIPCION = H001J4_A598TARE_DESCRIPCION[0] ;
-					n598TARE_DESCRIPCION = H001J4_n598TARE_DESCRIPCION[0] ;
-					A597TARE_NRO_ACT = H001J4_A597TARE_NRO_ACT[0] ;
-					n597TARE_NRO_ACT = H001J4_n597TARE_NRO_ACT[0] ;
 					A596TARE_USUARIO_APEPAT = H001J4_A596TARE_USUARIO_APEPAT[0] ;
 					n596TARE_USUARIO_APEPAT = H001J4_n596TARE_USUARIO_APEPAT[0] ;
 					A595TARE_USUARIO_NOM = H001J4_A595TARE_USUARIO_NOM[0] ;
@@ -225,7 +212,6 @@ namespace GeneXus.Programs {
 			GridestadosdestinoContainer.AddObjectProperty("GridName", "Gridestadosdestino");
 			GridestadosdestinoContainer.AddObjectProperty("CmpContext", "");
 			GridestadosdestinoContainer.AddObjectProperty("InMasterPage", "false");
-			GridestadosdestinoContainer.AddObjectProperty("Class", StringUtil.RTrim( "FreeStyleGrid"));
 			GridestadosdestinoContainer.AddObjectProperty("Class", "FreeStyleGrid");
 			GridestadosdestinoContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
 			GridestadosdestinoContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));

@@ -85,8 +85,6 @@ namespace GeneXus.Programs {
          GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_DESCRIPCION_Internalname,"Descripción"," AttributeLabel",(short)0,(bool)true});
          ClassString = "Attribute";
          StyleString = "";
-         ClassString = "Attribute";
-         StyleString = "";
          GridtareasRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTARE_DESCRIPCION_Internalname,(string)A598TARE_DESCRIPCION,"","",(short)0,(int)edtTARE_DESCRIPCION_Visible,(short)0,(short)0,(short)80,"chr",(short)5,"row",StyleString,ClassString,"","","400",(short)-1,(short)0,"","Descripción de la tarea a realizar",(short)-1,(bool)true,"","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          /* Text block */
@@ -94,8 +92,6 @@ namespace GeneXus.Programs {
          /* Div Start */
          GridtareasRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
          GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_DATOS_HTML_Internalname,"Datos HTML"," ",(short)0,(bool)true});
-         ClassString = "";
-         StyleString = "";
          ClassString = "";
          StyleString = "";
          // The rich details field uses the GeneXus\Html control, with a length limit of 2097152.
