@@ -88,17 +88,12 @@ namespace GeneXus.Programs
       void executePrivate( )
       {
          AV8CodError = 1;
-         GXt_char1 = "";
          new prc_seg_desencripta_fija(context ).execute( context.GetCookie( "ID_CERRAR_SESION"), out  GXt_char1) ;
          AV9NoCerrarSesion = (short)(NumberUtil.Val( GXt_char1, "."));
          if ( AV9NoCerrarSesion == 1 )
          {
-            GXt_char1 = AV11USUA_USUARIO;
-            new prc_seg_desencripta_fija(context ).execute( context.GetCookie( "ID_USER"), out  GXt_char1) ;
-            AV11USUA_USUARIO = GXt_char1;
-            GXt_char1 = AV10USUA_CLAVE;
-            new prc_seg_desencripta_fija(context ).execute( context.GetCookie( "ID_CLAVE"), out  GXt_char1) ;
-            AV10USUA_CLAVE = GXt_char1;
+            new prc_seg_desencripta_fija(context ).execute( context.GetCookie( "ID_USER"), out  AV11USUA_USUARIO) ;
+            new prc_seg_desencripta_fija(context ).execute( context.GetCookie( "ID_CLAVE"), out  AV10USUA_CLAVE) ;
             AV8CodError = 0;
          }
          cleanup();

@@ -8,7 +8,6 @@ using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class prc_seg_desencripta_fija : GXProcedure
    {
-      string GXt_char1 ;
       string AV8CAD1 ;
       string AV9CAD2 ;
       string AV10Key ;
@@ -76,9 +75,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         GXt_char1 = AV10Key;
-         new prc_seg_key_fija(context ).execute( out  GXt_char1) ;
-         AV10Key = GXt_char1;
+         new prc_seg_key_fija(context ).execute( out  AV10Key) ;
          AV9CAD2 = Decrypt64( AV8CAD1, AV10Key);
          cleanup();
       }
@@ -100,7 +97,6 @@ namespace GeneXus.Programs {
       public override void initialize( )
       {
          AV10Key = "";
-         GXt_char1 = "";
          context.Gx_err = 0;
       }
 

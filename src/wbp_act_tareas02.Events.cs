@@ -152,15 +152,11 @@ namespace GeneXus.Programs {
       {
          AV27Websession.Set("ses_sdt_act_usuario", "");
          AV27Websession.Set("ses_sdt_act_etiqueta", "");
-         GXt_objcol_Sdtsdt_act_usuario1 = AV17sel_sdt_act_usuario;
-         new prc_act_usuarios_tablero(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_usuario1) ;
+         new prc_act_usuarios_tablero(context ).execute( ref  AV22TABL_ID, out  AV17sel_sdt_act_usuario) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AV17sel_sdt_act_usuario = GXt_objcol_Sdtsdt_act_usuario1;
          AV27Websession.Set("ses_sdt_act_usuario_xsel", AV17sel_sdt_act_usuario.ToJSonString(false));
-         GXt_objcol_Sdtsdt_act_etiqueta2 = AV16sel_sdt_act_etiqueta;
-         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
+         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  AV16sel_sdt_act_etiqueta) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AV16sel_sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta_xsel", AV16sel_sdt_act_etiqueta.ToJSonString(false));
          AV27Websession.Set("ses_sdt_proyecto_nuevo_edit", "");
          // Fills AV15sdt_proyecto for insert mode. The edit slot was cleared just before, so the
@@ -203,9 +199,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void E211J2( )
       {
-         GXt_int3 = (short)(AV6coderror);
-         new prc_act_cambiar_estado(context ).execute(  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  GXt_int3) ;
-         AV6coderror = GXt_int3;
+         new prc_act_cambiar_estado(context ).execute(  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  AV6coderror) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( (decimal)(AV7Des_TABL_EST_ID), 10, 0));
          AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
@@ -247,27 +241,19 @@ namespace GeneXus.Programs {
       {
          lblHtml_modal_Caption = "<script>$('#MYMODAL_WBP').modal('hide')</script>";
          AssignProp("", false, lblHtml_modal_Internalname, "Caption", lblHtml_modal_Caption, true);
-         GXt_objcol_Sdtsdt_act_usuario1 = AV14sdt_act_usuario;
-         new prc_act_cargar_tarea_usuarios(context ).execute( ref  AV22TABL_ID,  Gx_TARE_ID, out  GXt_objcol_Sdtsdt_act_usuario1) ;
+         new prc_act_cargar_tarea_usuarios(context ).execute( ref  AV22TABL_ID,  Gx_TARE_ID, out  AV14sdt_act_usuario) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
-         AV14sdt_act_usuario = GXt_objcol_Sdtsdt_act_usuario1;
          AV27Websession.Set("ses_sdt_act_usuario", AV14sdt_act_usuario.ToJSonString(false));
-         GXt_objcol_Sdtsdt_act_usuario1 = AV17sel_sdt_act_usuario;
-         new prc_act_usuarios_tablero(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_usuario1) ;
+         new prc_act_usuarios_tablero(context ).execute( ref  AV22TABL_ID, out  AV17sel_sdt_act_usuario) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AV17sel_sdt_act_usuario = GXt_objcol_Sdtsdt_act_usuario1;
          AV27Websession.Set("ses_sdt_act_usuario_xsel", AV17sel_sdt_act_usuario.ToJSonString(false));
-         GXt_objcol_Sdtsdt_act_etiqueta2 = AV13sdt_act_etiqueta;
-         new prc_act_cargar_tarea_etiquetas(context ).execute( ref  AV22TABL_ID,  Gx_TARE_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
+         new prc_act_cargar_tarea_etiquetas(context ).execute( ref  AV22TABL_ID,  Gx_TARE_ID, out  AV13sdt_act_etiqueta) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
-         AV13sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta", AV13sdt_act_etiqueta.ToJSonString(false));
-         GXt_objcol_Sdtsdt_act_etiqueta2 = AV16sel_sdt_act_etiqueta;
-         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
+         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  AV16sel_sdt_act_etiqueta) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AV16sel_sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta_xsel", AV16sel_sdt_act_etiqueta.ToJSonString(false));
          if ( StringUtil.StrCmp(StringUtil.Lower( WebComp_Wc_Component), StringUtil.Lower( "trn_act_tareas")) != 0 )
          {
@@ -403,10 +389,8 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void E151J2( )
       {
-         GXt_objcol_Sdtsdt_act_etiqueta2 = AV13sdt_act_etiqueta;
-         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  GXt_objcol_Sdtsdt_act_etiqueta2) ;
+         new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  AV13sdt_act_etiqueta) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AV13sdt_act_etiqueta = GXt_objcol_Sdtsdt_act_etiqueta2;
          AV27Websession.Set("ses_sdt_act_etiqueta", AV13sdt_act_etiqueta.ToJSonString(false));
          if ( StringUtil.StrCmp(StringUtil.Lower( WebComp_Wc_Component), StringUtil.Lower( "wbc_act_etiquetas")) != 0 )
          {
@@ -461,11 +445,9 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
          AV20TABL_EST_ID = A74TABL_EST_ID;
          AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( (decimal)(AV20TABL_EST_ID), 10, 0));
-         GXt_objcol_Sdtsdt_act_estado4 = AV12sdt_act_estado;
-         new prc_cargar_estados_tbl(context ).execute( ref  AV22TABL_ID,  AV20TABL_EST_ID, out  GXt_objcol_Sdtsdt_act_estado4) ;
+         new prc_cargar_estados_tbl(context ).execute( ref  AV22TABL_ID,  AV20TABL_EST_ID, out  AV12sdt_act_estado) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
          AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( (decimal)(AV20TABL_EST_ID), 10, 0));
-         AV12sdt_act_estado = GXt_objcol_Sdtsdt_act_estado4;
          AV27Websession.Set("ses_sdt_act_estado", AV12sdt_act_estado.ToJSonString(false));
          gxgrGridestadosdestino_refresh(AV12sdt_act_estado) ;
          lblHtml_modal_Caption = "<script>$('#MYMODAL_WBP').modal('toggle')</script>";

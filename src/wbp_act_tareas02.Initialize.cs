@@ -120,10 +120,7 @@ namespace GeneXus.Programs {
 			AV16sel_sdt_act_etiqueta = new GXBaseCollection<Sdtsdt_act_etiqueta>( context, "sdt_act_etiqueta", "Intranetu8");
 			AV15sdt_proyecto = new GXBaseCollection<Sdtsdt_proyecto>( context, "sdt_proyecto", "Intranetu8");
 			AV14sdt_act_usuario = new GXBaseCollection<Sdtsdt_act_usuario>( context, "sdt_act_usuario", "Intranetu8");
-			GXt_objcol_Sdtsdt_act_usuario1 = new GXBaseCollection<Sdtsdt_act_usuario>( context, "sdt_act_usuario", "Intranetu8");
 			AV13sdt_act_etiqueta = new GXBaseCollection<Sdtsdt_act_etiqueta>( context, "sdt_act_etiqueta", "Intranetu8");
-			GXt_objcol_Sdtsdt_act_etiqueta2 = new GXBaseCollection<Sdtsdt_act_etiqueta>( context, "sdt_act_etiqueta", "Intranetu8");
-			GXt_objcol_Sdtsdt_act_estado4 = new GXBaseCollection<Sdtsdt_act_estado>( context, "sdt_act_estado", "Intranetu8");
 			GridmiembrosRow = new GXWebRow();
 			GridestadosRow = new GXWebRow();
 			AV29play_html = "";

@@ -145,7 +145,6 @@ namespace GeneXus.Programs {
       private short GRIDESTADOS_nEOF ;
       private short GRIDTAREAS_nEOF ;
       private short GRIDESTADOSDESTINO_nEOF ;
-      private short GXt_int3 ;
       private short subGridmiembros_Allowselection ;
       private short subGridmiembros_Allowhovering ;
       private short subGridmiembros_Allowcollapsing ;
@@ -194,7 +193,7 @@ namespace GeneXus.Programs {
       private int subGridestadosdestino_Islastpage ;
       private int A597TARE_NRO_ACT ;
       private int edtTARE_DESCRIPCION_Visible ;
-      private int AV6coderror ;
+      private short AV6coderror ;
       private int divBox_footer_Visible ;
       private int subGridmiembros_Selectedindex ;
       private int subGridmiembros_Selectioncolor ;
@@ -510,19 +509,11 @@ namespace GeneXus.Programs {
       private msglist BackMsgLst ;
       private msglist LclMsgLst ;
       private GxHttpRequest AV5httprequest ;
-      /// <summary>
-      /// The collections with a GXt_ prefix are temporaries that receive a procedure's result
-      /// before it is copied into the matching AV collection. Reusing one of them between calls
-      /// would overwrite the earlier result.
-      /// </summary>
       private GXBaseCollection<Sdtsdt_act_estado> AV12sdt_act_estado ;
-      private GXBaseCollection<Sdtsdt_act_estado> GXt_objcol_Sdtsdt_act_estado4 ;
       private GXBaseCollection<Sdtsdt_act_etiqueta> AV16sel_sdt_act_etiqueta ;
       private GXBaseCollection<Sdtsdt_act_etiqueta> AV13sdt_act_etiqueta ;
-      private GXBaseCollection<Sdtsdt_act_etiqueta> GXt_objcol_Sdtsdt_act_etiqueta2 ;
       private GXBaseCollection<Sdtsdt_act_usuario> AV17sel_sdt_act_usuario ;
       private GXBaseCollection<Sdtsdt_act_usuario> AV14sdt_act_usuario ;
-      private GXBaseCollection<Sdtsdt_act_usuario> GXt_objcol_Sdtsdt_act_usuario1 ;
       private GXBaseCollection<Sdtsdt_proyecto> AV15sdt_proyecto ;
       private GXWebForm Form ;
       /// <summary>
