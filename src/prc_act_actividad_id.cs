@@ -94,7 +94,7 @@ namespace GeneXus.Programs
             break;
          }
          pr_default.close(0);
-         AV13TARE_ACT_ID = (long)(AV13TARE_ACT_ID+1);
+         AV13TARE_ACT_ID = AV13TARE_ACT_ID+1;
          cleanup();
       }
 

@@ -50,16 +50,16 @@ namespace GeneXus.Programs {
             {
                subGridestadosdestino_Linesclass = subGridestadosdestino_Class+"Odd";
             }
-            subGridestadosdestino_Backcolor = (int)(0xFFFFFF);
+            subGridestadosdestino_Backcolor = 0xFFFFFF;
          }
          else if ( subGridestadosdestino_Backcolorstyle == 3 )
          {
             subGridestadosdestino_Backstyle = 1;
             // Backcolorstyle 3 alternates by row index. Even indexes get 0x0 and the "Even" class,
             // odd indexes get 0xFFFFFF and the "Odd" class.
-            if ( ((int)((nGXsfl_104_idx) % (2))) == 0 )
+            if ( nGXsfl_104_idx % 2 == 0 )
             {
-               subGridestadosdestino_Backcolor = (int)(0x0);
+               subGridestadosdestino_Backcolor = 0x0;
                if ( StringUtil.StrCmp(subGridestadosdestino_Class, "") != 0 )
                {
                   subGridestadosdestino_Linesclass = subGridestadosdestino_Class+"Even";
@@ -67,7 +67,7 @@ namespace GeneXus.Programs {
             }
             else
             {
-               subGridestadosdestino_Backcolor = (int)(0xFFFFFF);
+               subGridestadosdestino_Backcolor = 0xFFFFFF;
                if ( StringUtil.StrCmp(subGridestadosdestino_Class, "") != 0 )
                {
                   subGridestadosdestino_Linesclass = subGridestadosdestino_Class+"Odd";
@@ -82,27 +82,27 @@ namespace GeneXus.Programs {
          }
          // Each div_start here is closed by one of the div_end entries below, so the five opens
          // and five closes must stay paired.
-         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {(String)divGrid1table_Internalname+"_"+sGXsfl_104_idx,(short)1,(short)0,(String)"px",(short)0,(String)"px",(String)"Table",(String)"left",(String)"top",(String)"",(String)"",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {(String)"",(short)1,(short)0,(String)"px",(short)0,(String)"px",(String)"row",(String)"left",(String)"top",(String)"",(String)"",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {(String)"",(short)1,(short)0,(String)"px",(short)0,(String)"px",(String)"col-xs-12",(String)"left",(String)"top",(String)"",(String)"",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {(String)divSection8_Internalname+"_"+sGXsfl_104_idx,(short)1,(short)0,(String)"px",(short)0,(String)"px",(String)"Section",(String)"left",(String)"top",(String)"",(String)"",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {(String)"",(short)1,(short)0,(String)"px",(short)0,(String)"px",(String)" gx-attribute",(String)"left",(String)"top",(String)"",(String)"",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {(String)edtavDes_tabl_est_id_Internalname,(String)"Id Estado",(String)" AttributeLabel",(short)0,(bool)true});
+         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {divGrid1table_Internalname+"_"+sGXsfl_104_idx,(short)1,(short)0,"px",(short)0,"px","Table","left","top","","","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px","row","left","top","","","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px","col-xs-12","left","top","","","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {divSection8_Internalname+"_"+sGXsfl_104_idx,(short)1,(short)0,"px",(short)0,"px","Section","left","top","","","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
+         GridestadosdestinoRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtavDes_tabl_est_id_Internalname,"Id Estado"," AttributeLabel",(short)0,true});
          // The focus handler is only attached when the field is both enabled and visible, which
          // keeps hidden or read-only cells from raising focus events.
          TempTags = " " + ((edtavDes_tabl_est_id_Enabled!=0)&&(edtavDes_tabl_est_id_Visible!=0) ? " onfocus=\"gx.evt.onfocus(this, 110,'',false,'"+sGXsfl_104_idx+"',104)\"" : " ");
          ROClassString = "Attribute";
          // The value is shown with the "ZZZZZZZZZ9" picture, meaning up to ten digits with blanks
          // for leading zeros, and it is validated as an integer on change and on blur.
-         GridestadosdestinoRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtavDes_tabl_est_id_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(AV7Des_TABL_EST_ID), 10, 0, ".", "")),StringUtil.LTrim( context.localUtil.Format( (decimal)(AV7Des_TABL_EST_ID), "ZZZZZZZZZ9")),TempTags+" onchange=\"gx.num.valid_integer( this,',');;gx.evt.onchange(this, event)\" "+((edtavDes_tabl_est_id_Enabled!=0)&&(edtavDes_tabl_est_id_Visible!=0) ? " onblur=\"gx.num.valid_integer( this,',');;gx.evt.onblur(this,110);\"" : " "),(String)"'',false,''",(String)"",(String)"",(String)"",(String)"",(String)edtavDes_tabl_est_id_Jsonclick,(short)0,(String)"Attribute",(String)"",(String)ROClassString,(String)"",(String)"",(int)edtavDes_tabl_est_id_Visible,(short)1,(short)0,(String)"number",(String)"1",(short)10,(String)"chr",(short)1,(String)"row",(short)10,(short)0,(short)0,(short)104,(short)1,(short)-1,(short)0,(bool)true,(String)"",(String)"right",(bool)false,(String)""});
-         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {(String)"left",(String)"top",(String)"div"});
+         GridestadosdestinoRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtavDes_tabl_est_id_Internalname,StringUtil.LTrim( StringUtil.NToC( AV7Des_TABL_EST_ID, 10, 0, ".", "")),StringUtil.LTrim( context.localUtil.Format( AV7Des_TABL_EST_ID, "ZZZZZZZZZ9")),TempTags+" onchange=\"gx.num.valid_integer( this,',');;gx.evt.onchange(this, event)\" "+((edtavDes_tabl_est_id_Enabled!=0)&&(edtavDes_tabl_est_id_Visible!=0) ? " onblur=\"gx.num.valid_integer( this,',');;gx.evt.onblur(this,110);\"" : " "),"'',false,''","","","","",edtavDes_tabl_est_id_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtavDes_tabl_est_id_Visible,(short)1,(short)0,"number","1",(short)10,"chr",(short)1,"row",(short)10,(short)0,(short)0,(short)104,(short)1,(short)-1,(short)0,true,"","right",(bool)false,""});
+         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          // A click on the caption fires the 'CAMBIAR ESTADO' event, tagged with this row's suffix
          // so the handler knows which target state was picked.
-         GridestadosdestinoRow.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {(String)lblTextestadodestino_Internalname,(String)lblTextestadodestino_Caption,(String)"",(String)"",(String)lblTextestadodestino_Jsonclick,"'"+""+"'"+",false,"+"'"+"E\\'CAMBIAR ESTADO\\'."+sGXsfl_104_idx+"'",(String)"",(String)"css_act_link_list",(short)5,(String)"",(short)1,(short)1,(short)0});
-         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {(String)"left",(String)"top",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {(String)"left",(String)"top",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {(String)"left",(String)"top",(String)"div"});
-         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {(String)"left",(String)"top",(String)"div"});
+         GridestadosdestinoRow.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTextestadodestino_Internalname,lblTextestadodestino_Caption,"","",lblTextestadodestino_Jsonclick,"'"+""+"'"+",false,"+"'"+"E\\'CAMBIAR ESTADO\\'."+sGXsfl_104_idx+"'","","css_act_link_list",(short)5,"",(short)1,(short)1,(short)0});
+         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
+         GridestadosdestinoRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          // Hashes for this row are sent before it is added to the container, so they are tied to
          // the row's current values.
          send_integrity_lvl_hashes1J5( ) ;
@@ -112,7 +112,7 @@ namespace GeneXus.Programs {
          nGXsfl_104_idx = ((subGridestadosdestino_Islastpage==1)&&(nGXsfl_104_idx+1>subGridestadosdestino_fnc_Recordsperpage( )) ? 1 : nGXsfl_104_idx+1);
          // The suffix is always four digits with leading zeros, so index 7 gives "0007". Every
          // control id in the row is built from this suffix.
-         sGXsfl_104_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_104_idx), 4, 0), 4, "0");
+         sGXsfl_104_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_104_idx, 4, 0), 4, "0");
          // Control names are rebuilt from the advanced index, so the next row starts with names
          // that match its own suffix.
          SubsflControlProps_1045( ) ;
@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
          {
             // Status values are a single digit ("1" yes, "0" no). The value is converted to text,
             // checked against the items, and parsed back to a number.
-            A544TABL_EST_NUEVO_REG = (short)(NumberUtil.Val( cmbTABL_EST_NUEVO_REG.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A544TABL_EST_NUEVO_REG), 1, 0))), "."));
+            A544TABL_EST_NUEVO_REG = (short)(NumberUtil.Val( cmbTABL_EST_NUEVO_REG.getValidValue(StringUtil.Trim( StringUtil.Str( A544TABL_EST_NUEVO_REG, 1, 0))), "."));
             // Clearing the null flag marks the value as present after it has been checked.
             n544TABL_EST_NUEVO_REG = false ;
          }
@@ -149,7 +149,7 @@ namespace GeneXus.Programs {
          {
             // State type is 1 start, 2 intermediate or 3 final, and goes through the same text
             // round trip as the yes/no field.
-            A545TABL_EST_TIPO = (short)(NumberUtil.Val( cmbTABL_EST_TIPO.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A545TABL_EST_TIPO), 4, 0))), "."));
+            A545TABL_EST_TIPO = (short)(NumberUtil.Val( cmbTABL_EST_TIPO.getValidValue(StringUtil.Trim( StringUtil.Str( A545TABL_EST_TIPO, 4, 0))), "."));
             n545TABL_EST_TIPO = false ;
          }
          GXCCtl = "vTARE_ACT_ESTADO_PLAY_" + sGXsfl_62_idx ;

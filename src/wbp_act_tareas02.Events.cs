@@ -17,9 +17,9 @@ namespace GeneXus.Programs {
          AV31UseCod = AV27Websession.Get("SES_CODIGO_USUARIO");
          AssignAttri("", false, "AV31UseCod", AV31UseCod);
          edtavUsecod_Visible = 0;
-         AssignProp("", false, edtavUsecod_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavUsecod_Visible), 5, 0), true);
+         AssignProp("", false, edtavUsecod_Internalname, "Visible", StringUtil.LTrimStr( edtavUsecod_Visible, 5, 0), true);
          edtTARE_USUCONS_Visible = 0;
-         AssignProp("", false, edtTARE_USUCONS_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTARE_USUCONS_Visible), 5, 0), !bGXsfl_62_Refreshing);
+         AssignProp("", false, edtTARE_USUCONS_Internalname, "Visible", StringUtil.LTrimStr( edtTARE_USUCONS_Visible, 5, 0), !bGXsfl_62_Refreshing);
          // AV31UseCod must be read from the session before this call, because the load is filtered
          // by that user code.
          new prc_cargar_tareas_consultar2(context ).executeSubmit( ref  AV22TABL_ID,  AV31UseCod) ;
@@ -42,21 +42,21 @@ namespace GeneXus.Programs {
          {
             new prc_completardatos(context ).execute( ) ;
             new prc_totalizar_actividades(context ).execute( ref  AV22TABL_ID) ;
-            AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+            AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
             // Clears the project-edit session slot so a later insert form does not reuse data left
             // from an earlier edit.
             AV27Websession.Set("ses_sdt_proyecto_nuevo_edit", "");
          }
          edtavGx_tare_tipo_rol_Visible = 0;
-         AssignProp("", false, edtavGx_tare_tipo_rol_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavGx_tare_tipo_rol_Visible), 5, 0), true);
+         AssignProp("", false, edtavGx_tare_tipo_rol_Internalname, "Visible", StringUtil.LTrimStr( edtavGx_tare_tipo_rol_Visible, 5, 0), true);
          edtavGx_tare_id_Visible = 0;
-         AssignProp("", false, edtavGx_tare_id_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavGx_tare_id_Visible), 5, 0), true);
+         AssignProp("", false, edtavGx_tare_id_Internalname, "Visible", StringUtil.LTrimStr( edtavGx_tare_id_Visible, 5, 0), true);
          edtavGx_tare_descripcion_Visible = 0;
-         AssignProp("", false, edtavGx_tare_descripcion_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavGx_tare_descripcion_Visible), 5, 0), true);
+         AssignProp("", false, edtavGx_tare_descripcion_Internalname, "Visible", StringUtil.LTrimStr( edtavGx_tare_descripcion_Visible, 5, 0), true);
          edtavDes_tabl_est_id_Visible = 0;
-         AssignProp("", false, edtavDes_tabl_est_id_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavDes_tabl_est_id_Visible), 5, 0), !bGXsfl_104_Refreshing);
+         AssignProp("", false, edtavDes_tabl_est_id_Internalname, "Visible", StringUtil.LTrimStr( edtavDes_tabl_est_id_Visible, 5, 0), !bGXsfl_104_Refreshing);
          edtavTare_id_Visible = 0;
-         AssignProp("", false, edtavTare_id_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavTare_id_Visible), 5, 0), true);
+         AssignProp("", false, edtavTare_id_Internalname, "Visible", StringUtil.LTrimStr( edtavTare_id_Visible, 5, 0), true);
          // Board name and description are HTML-encoded because they are placed inside markup and a
          // title attribute.
          lblModificar_tablero_html_Caption = "<span class=\"css_act_titulo\" title=\""+HttpUtility.HtmlEncode(AV19TABL_DESCRIPCION)+"\"> "+HttpUtility.HtmlEncode(AV23TABL_NOMBRE)+"</span>";
@@ -111,9 +111,9 @@ namespace GeneXus.Programs {
             AssignProp("", false, lblConfiguraciones_html_Internalname, "Caption", lblConfiguraciones_html_Caption, true);
          }
          edtTABL_EST_ID_Visible = 0;
-         AssignProp("", false, edtTABL_EST_ID_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTABL_EST_ID_Visible), 5, 0), !bGXsfl_47_Refreshing);
+         AssignProp("", false, edtTABL_EST_ID_Internalname, "Visible", StringUtil.LTrimStr( edtTABL_EST_ID_Visible, 5, 0), !bGXsfl_47_Refreshing);
          edtTARE_ID_Visible = 0;
-         AssignProp("", false, edtTARE_ID_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTARE_ID_Visible), 5, 0), !bGXsfl_62_Refreshing);
+         AssignProp("", false, edtTARE_ID_Internalname, "Visible", StringUtil.LTrimStr( edtTARE_ID_Visible, 5, 0), !bGXsfl_62_Refreshing);
       }
 
       /// <summary>
@@ -129,13 +129,13 @@ namespace GeneXus.Programs {
          AV31UseCod = AV27Websession.Get("SES_CODIGO_USUARIO");
          AssignAttri("", false, "AV31UseCod", AV31UseCod);
          edtTARE_DESCRIPCION_Visible = 0;
-         AssignProp("", false, edtTARE_DESCRIPCION_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTARE_DESCRIPCION_Visible), 5, 0), !bGXsfl_62_Refreshing);
+         AssignProp("", false, edtTARE_DESCRIPCION_Internalname, "Visible", StringUtil.LTrimStr( edtTARE_DESCRIPCION_Visible, 5, 0), !bGXsfl_62_Refreshing);
          cmbTABL_EST_NUEVO_REG.Visible = 0;
-         AssignProp("", false, cmbTABL_EST_NUEVO_REG_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbTABL_EST_NUEVO_REG.Visible), 5, 0), !bGXsfl_47_Refreshing);
+         AssignProp("", false, cmbTABL_EST_NUEVO_REG_Internalname, "Visible", StringUtil.LTrimStr( cmbTABL_EST_NUEVO_REG.Visible, 5, 0), !bGXsfl_47_Refreshing);
          cmbTABL_EST_TIPO.Visible = 0;
-         AssignProp("", false, cmbTABL_EST_TIPO_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbTABL_EST_TIPO.Visible), 5, 0), !bGXsfl_47_Refreshing);
+         AssignProp("", false, cmbTABL_EST_TIPO_Internalname, "Visible", StringUtil.LTrimStr( cmbTABL_EST_TIPO.Visible, 5, 0), !bGXsfl_47_Refreshing);
          cmbavTare_act_estado_play.Visible = 0;
-         AssignProp("", false, cmbavTare_act_estado_play_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbavTare_act_estado_play.Visible), 5, 0), !bGXsfl_62_Refreshing);
+         AssignProp("", false, cmbavTare_act_estado_play_Internalname, "Visible", StringUtil.LTrimStr( cmbavTare_act_estado_play.Visible, 5, 0), !bGXsfl_62_Refreshing);
          lblOpciones_estado_html_Caption = "<div class=\"css_act_opciones_menu\" title=\"Seleccione una opción a realizar\"><i class=\"fa fa-ellipsis-h\" aria-hidden=\"true\"></i></div>";
          AssignProp("", false, lblOpciones_estado_html_Internalname, "Caption", lblOpciones_estado_html_Caption, !bGXsfl_62_Refreshing);
          // AV30TABL_TAREAS_VER is reread from the session on every refresh, so a change made
@@ -153,16 +153,16 @@ namespace GeneXus.Programs {
          AV27Websession.Set("ses_sdt_act_usuario", "");
          AV27Websession.Set("ses_sdt_act_etiqueta", "");
          new prc_act_usuarios_tablero(context ).execute( ref  AV22TABL_ID, out  AV17sel_sdt_act_usuario) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_usuario_xsel", AV17sel_sdt_act_usuario.ToJSonString(false));
          new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  AV16sel_sdt_act_etiqueta) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_etiqueta_xsel", AV16sel_sdt_act_etiqueta.ToJSonString(false));
          AV27Websession.Set("ses_sdt_proyecto_nuevo_edit", "");
          // Fills AV15sdt_proyecto for insert mode. The edit slot was cleared just before, so the
          // form starts empty.
          new prc_act_cargar_proyectos_sdt(context ).execute(  AV22TABL_ID,  A122TARE_ID,  "INS", out  AV15sdt_proyecto) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          // The component in slot W0088 is created again only when a different component is loaded
          // there. If the same one is already loaded, it is just prepared again with new
          // parameters.
@@ -178,8 +178,8 @@ namespace GeneXus.Programs {
          if ( StringUtil.Len( WebComp_Wc_Component) != 0 )
          {
             WebComp_Wc.setjustcreated();
-            WebComp_Wc.componentprepare(new Object[] {(string)"W0088",(string)"",(long)AV22TABL_ID,(long)A122TARE_ID,(long)A74TABL_EST_ID,(string)"INS"});
-            WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)""});
+            WebComp_Wc.componentprepare(new Object[] {"W0088","",AV22TABL_ID,A122TARE_ID,A74TABL_EST_ID,"INS"});
+            WebComp_Wc.componentbind(new Object[] {"","","",""});
          }
          // During an Ajax request the component is drawn into its wrapper, so the modal holds the
          // new content before S112 toggles it.
@@ -200,9 +200,9 @@ namespace GeneXus.Programs {
       protected void E211J2( )
       {
          new prc_act_cambiar_estado(context ).execute(  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  AV6coderror) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( (decimal)(AV7Des_TABL_EST_ID), 10, 0));
-         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
+         AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( AV7Des_TABL_EST_ID, 10, 0));
+         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
          if ( AV6coderror == 1 )
          {
             context.DoAjaxRefreshForm();
@@ -218,7 +218,7 @@ namespace GeneXus.Programs {
       protected void E251J2( )
       {
          Gx_TARE_ID = A122TARE_ID;
-         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
          S122 ();
          if (returnInSub) return;
       }
@@ -242,18 +242,18 @@ namespace GeneXus.Programs {
          lblHtml_modal_Caption = "<script>$('#MYMODAL_WBP').modal('hide')</script>";
          AssignProp("", false, lblHtml_modal_Internalname, "Caption", lblHtml_modal_Caption, true);
          new prc_act_cargar_tarea_usuarios(context ).execute( ref  AV22TABL_ID,  Gx_TARE_ID, out  AV14sdt_act_usuario) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
+         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_usuario", AV14sdt_act_usuario.ToJSonString(false));
          new prc_act_usuarios_tablero(context ).execute( ref  AV22TABL_ID, out  AV17sel_sdt_act_usuario) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_usuario_xsel", AV17sel_sdt_act_usuario.ToJSonString(false));
          new prc_act_cargar_tarea_etiquetas(context ).execute( ref  AV22TABL_ID,  Gx_TARE_ID, out  AV13sdt_act_etiqueta) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
+         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_etiqueta", AV13sdt_act_etiqueta.ToJSonString(false));
          new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  AV16sel_sdt_act_etiqueta) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_etiqueta_xsel", AV16sel_sdt_act_etiqueta.ToJSonString(false));
          if ( StringUtil.StrCmp(StringUtil.Lower( WebComp_Wc_Component), StringUtil.Lower( "trn_act_tareas")) != 0 )
          {
@@ -265,10 +265,10 @@ namespace GeneXus.Programs {
          if ( StringUtil.Len( WebComp_Wc_Component) != 0 )
          {
             WebComp_Wc.setjustcreated();
-            WebComp_Wc.componentprepare(new Object[] {(string)"W0088",(string)"",(long)AV22TABL_ID,(long)Gx_TARE_ID,(long)AV20TABL_EST_ID,(string)"UPD"});
+            WebComp_Wc.componentprepare(new Object[] {"W0088","",AV22TABL_ID,Gx_TARE_ID,AV20TABL_EST_ID,"UPD"});
             // Binds the task-id parameter to vGX_TARE_ID so that parameter stays tied to the page
             // variable.
-            WebComp_Wc.componentbind(new Object[] {(string)"",(string)"vGX_TARE_ID",(string)"",(string)""});
+            WebComp_Wc.componentbind(new Object[] {"","vGX_TARE_ID","",""});
          }
          if ( isFullAjaxMode( ) )
          {
@@ -298,8 +298,8 @@ namespace GeneXus.Programs {
             if ( StringUtil.Len( WebComp_Wc_Component) != 0 )
             {
                WebComp_Wc.setjustcreated();
-               WebComp_Wc.componentprepare(new Object[] {(string)"W0088",(string)"",(long)AV22TABL_ID,(long)A122TARE_ID,(string)A598TARE_DESCRIPCION});
-               WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)""});
+               WebComp_Wc.componentprepare(new Object[] {"W0088","",AV22TABL_ID,A122TARE_ID,A598TARE_DESCRIPCION});
+               WebComp_Wc.componentbind(new Object[] {"","",""});
             }
             if ( isFullAjaxMode( ) )
             {
@@ -313,7 +313,7 @@ namespace GeneXus.Programs {
          else
          {
             new prc_act_iniciar_actividad(context ).execute(  AV22TABL_ID,  A122TARE_ID,  A598TARE_DESCRIPCION) ;
-            AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+            AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
             context.DoAjaxRefreshForm();
          }
       }
@@ -336,8 +336,8 @@ namespace GeneXus.Programs {
             if ( StringUtil.Len( WebComp_Wc_Component) != 0 )
             {
                WebComp_Wc.setjustcreated();
-               WebComp_Wc.componentprepare(new Object[] {(string)"W0088",(string)"",(long)AV22TABL_ID,(string)AV23TABL_NOMBRE,(string)AV19TABL_DESCRIPCION,(string)AV18TABL_COLOR,(string)"UPD"});
-               WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)"",(string)""});
+               WebComp_Wc.componentprepare(new Object[] {"W0088","",AV22TABL_ID,AV23TABL_NOMBRE,AV19TABL_DESCRIPCION,AV18TABL_COLOR,"UPD"});
+               WebComp_Wc.componentbind(new Object[] {"","","","",""});
             }
             if ( isFullAjaxMode( ) )
             {
@@ -359,7 +359,7 @@ namespace GeneXus.Programs {
          if ( StringUtil.StrCmp(AV24TABL_USUARIO, AV27Websession.Get("SES_CODIGO_USUARIO")) == 0 )
          {
             AV20TABL_EST_ID = A74TABL_EST_ID;
-            AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( (decimal)(AV20TABL_EST_ID), 10, 0));
+            AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( AV20TABL_EST_ID, 10, 0));
             if ( StringUtil.StrCmp(StringUtil.Lower( WebComp_Wc_Component), StringUtil.Lower( "trn_act_configuracion_tablero_estado")) != 0 )
             {
                WebComp_Wc = GetWebComponent(GetType(), "GeneXus.Programs", "trn_act_configuracion_tablero_estado", new Object[] {context} );
@@ -370,8 +370,8 @@ namespace GeneXus.Programs {
             if ( StringUtil.Len( WebComp_Wc_Component) != 0 )
             {
                WebComp_Wc.setjustcreated();
-               WebComp_Wc.componentprepare(new Object[] {(string)"W0088",(string)"",(long)AV22TABL_ID,(long)AV20TABL_EST_ID,(string)"UPD"});
-               WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)""});
+               WebComp_Wc.componentprepare(new Object[] {"W0088","",AV22TABL_ID,AV20TABL_EST_ID,"UPD"});
+               WebComp_Wc.componentbind(new Object[] {"","",""});
             }
             if ( isFullAjaxMode( ) )
             {
@@ -390,7 +390,7 @@ namespace GeneXus.Programs {
       protected void E151J2( )
       {
          new prc_act_cargar_etiqueta(context ).execute( ref  AV22TABL_ID, out  AV13sdt_act_etiqueta) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_etiqueta", AV13sdt_act_etiqueta.ToJSonString(false));
          if ( StringUtil.StrCmp(StringUtil.Lower( WebComp_Wc_Component), StringUtil.Lower( "wbc_act_etiquetas")) != 0 )
          {
@@ -402,8 +402,8 @@ namespace GeneXus.Programs {
          if ( StringUtil.Len( WebComp_Wc_Component) != 0 )
          {
             WebComp_Wc.setjustcreated();
-            WebComp_Wc.componentprepare(new Object[] {(string)"W0088",(string)"",(long)AV22TABL_ID,(string)"",(string)"",(string)"",(string)"INS"});
-            WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)"",(string)""});
+            WebComp_Wc.componentprepare(new Object[] {"W0088","",AV22TABL_ID,"","","","INS"});
+            WebComp_Wc.componentbind(new Object[] {"","","","",""});
          }
          if ( isFullAjaxMode( ) )
          {
@@ -442,12 +442,12 @@ namespace GeneXus.Programs {
       protected void E271J2( )
       {
          Gx_TARE_ID = A122TARE_ID;
-         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+         AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
          AV20TABL_EST_ID = A74TABL_EST_ID;
-         AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( (decimal)(AV20TABL_EST_ID), 10, 0));
+         AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( AV20TABL_EST_ID, 10, 0));
          new prc_cargar_estados_tbl(context ).execute( ref  AV22TABL_ID,  AV20TABL_EST_ID, out  AV12sdt_act_estado) ;
-         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( (decimal)(AV22TABL_ID), 10, 0));
-         AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( (decimal)(AV20TABL_EST_ID), 10, 0));
+         AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
+         AssignAttri("", false, "AV20TABL_EST_ID", StringUtil.LTrimStr( AV20TABL_EST_ID, 10, 0));
          AV27Websession.Set("ses_sdt_act_estado", AV12sdt_act_estado.ToJSonString(false));
          gxgrGridestadosdestino_refresh(AV12sdt_act_estado) ;
          lblHtml_modal_Caption = "<script>$('#MYMODAL_WBP').modal('toggle')</script>";

@@ -29,16 +29,16 @@ namespace GeneXus.Programs {
 			wbStart = 36;
 			E191J2 ();
 			nGXsfl_36_idx = 1;
-			sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_36_idx), 4, 0), 4, "0");
+			sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_36_idx, 4, 0), 4, "0");
 			SubsflControlProps_362( ) ;
 			bGXsfl_36_Refreshing = true;
 			GridmiembrosContainer.AddObjectProperty("GridName", "Gridmiembros");
 			GridmiembrosContainer.AddObjectProperty("CmpContext", "");
 			GridmiembrosContainer.AddObjectProperty("InMasterPage", "false");
 			GridmiembrosContainer.AddObjectProperty("Class", "css_fs_miembros");
-			GridmiembrosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
-			GridmiembrosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
-			GridmiembrosContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridmiembros_Backcolorstyle), 1, 0, ".", "")));
+			GridmiembrosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( 1, 4, 0, ".", "")));
+			GridmiembrosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( 2, 4, 0, ".", "")));
+			GridmiembrosContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( subGridmiembros_Backcolorstyle, 1, 0, ".", "")));
 			GridmiembrosContainer.PageSize = subGridmiembros_fnc_Recordsperpage( ) ;
 			if ( ( ! context.WillRedirect( ) && context.nUserReturn != 1 ) && ( StringUtil.Len( WebComp_Wc_Component) != 0 ) )
 			{
@@ -85,16 +85,16 @@ namespace GeneXus.Programs {
 			}
 			wbStart = 47;
 			nGXsfl_47_idx = 1;
-			sGXsfl_47_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_47_idx), 4, 0), 4, "0");
+			sGXsfl_47_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_47_idx, 4, 0), 4, "0");
 			SubsflControlProps_473( ) ;
 			bGXsfl_47_Refreshing = true;
 			GridestadosContainer.AddObjectProperty("GridName", "Gridestados");
 			GridestadosContainer.AddObjectProperty("CmpContext", "");
 			GridestadosContainer.AddObjectProperty("InMasterPage", "false");
 			GridestadosContainer.AddObjectProperty("Class", "FreeStyleGrid");
-			GridestadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
-			GridestadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
-			GridestadosContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridestados_Backcolorstyle), 1, 0, ".", "")));
+			GridestadosContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( 1, 4, 0, ".", "")));
+			GridestadosContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( 2, 4, 0, ".", "")));
+			GridestadosContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( subGridestados_Backcolorstyle, 1, 0, ".", "")));
 			GridestadosContainer.PageSize = subGridestados_fnc_Recordsperpage( ) ;
 			gxdyncontrolsrefreshing = true;
 			fix_multi_value_controls( ) ;
@@ -130,7 +130,7 @@ namespace GeneXus.Programs {
 
 		protected void send_integrity_lvl_hashes1J3( )
 		{
-			GxWebStd.gx_hidden_field( context, "gxhash_TABL_EST_ID_"+sGXsfl_47_idx, GetSecureSignedToken( sGXsfl_47_idx, context.localUtil.Format( (decimal)(A74TABL_EST_ID), "ZZZZZZZZZ9"), context));
+			GxWebStd.gx_hidden_field( context, "gxhash_TABL_EST_ID_"+sGXsfl_47_idx, GetSecureSignedToken( sGXsfl_47_idx, context.localUtil.Format( A74TABL_EST_ID, "ZZZZZZZZZ9"), context));
 		}
 
 		protected void RF1J4( )
@@ -144,16 +144,16 @@ namespace GeneXus.Programs {
 			}
 			wbStart = 62;
 			nGXsfl_62_idx = 1;
-			sGXsfl_62_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_62_idx), 4, 0), 4, "0")+sGXsfl_47_idx;
+			sGXsfl_62_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_62_idx, 4, 0), 4, "0")+sGXsfl_47_idx;
 			SubsflControlProps_624( ) ;
 			bGXsfl_62_Refreshing = true;
 			GridtareasContainer.AddObjectProperty("GridName", "Gridtareas");
 			GridtareasContainer.AddObjectProperty("CmpContext", "");
 			GridtareasContainer.AddObjectProperty("InMasterPage", "false");
 			GridtareasContainer.AddObjectProperty("Class", "FreeStyleGrid");
-			GridtareasContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
-			GridtareasContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
-			GridtareasContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridtareas_Backcolorstyle), 1, 0, ".", "")));
+			GridtareasContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( 1, 4, 0, ".", "")));
+			GridtareasContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( 2, 4, 0, ".", "")));
+			GridtareasContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( subGridtareas_Backcolorstyle, 1, 0, ".", "")));
 			GridtareasContainer.PageSize = subGridtareas_fnc_Recordsperpage( ) ;
 			gxdyncontrolsrefreshing = true;
 			fix_multi_value_controls( ) ;
@@ -179,7 +179,7 @@ namespace GeneXus.Programs {
 					n596TARE_USUARIO_APEPAT = H001J4_n596TARE_USUARIO_APEPAT[0] ;
 					A595TARE_USUARIO_NOM = H001J4_A595TARE_USUARIO_NOM[0] ;
 					n595TARE_USUARIO_NOM = H001J4_n595TARE_USUARIO_NOM[0] ;
-					A594TARE_DATOS_HTML = "<div class=\"css_act_badge\"><span class=\"js-badges\"><div class=\"css_act_badge is-icon-only\" title=\"Tarea creada por: " + StringUtil.Trim( A595TARE_USUARIO_NOM) + " " + StringUtil.Trim( A596TARE_USUARIO_APEPAT) + "\"><span class=\"badge-icon icon-sm fa fa-user\"></span><span class=\"badge-text\">" + StringUtil.Substring( A595TARE_USUARIO_NOM, 1, 1) + StringUtil.Substring( A596TARE_USUARIO_APEPAT, 1, 1) + "</span></div><div class=\"css_act_badge is-icon-only\" title=\"Fecha de solicitud: " + context.localUtil.DToC( A128TARE_FECHA_SOL, 2, "/") + "\"><span class=\"badge-icon icon-sm fa fa-calendar\"></span><span class=\"badge-text\">" + StringUtil.Str( (decimal)(DateTimeUtil.Day( A128TARE_FECHA_SOL)), 2, 0) + "/" + StringUtil.Str( (decimal)(DateTimeUtil.Month( A128TARE_FECHA_SOL)), 2, 0) + "</span></div><div class=\"css_act_badge is-due-future\" title=\"Actividades realizadas\"><span class=\"badge-icon icon-sm fa fa-list\"></span><span class=\"badge-text\">" + StringUtil.Str( (decimal)(A597TARE_NRO_ACT), 6, 0) + "</span></div></span><span class=\"custom-field-front-badges js-custom-field-badges\"><span></span></span><span class=\"js-plugin-badges\"><span></span></span></div>" ;
+					A594TARE_DATOS_HTML = "<div class=\"css_act_badge\"><span class=\"js-badges\"><div class=\"css_act_badge is-icon-only\" title=\"Tarea creada por: " + StringUtil.Trim( A595TARE_USUARIO_NOM) + " " + StringUtil.Trim( A596TARE_USUARIO_APEPAT) + "\"><span class=\"badge-icon icon-sm fa fa-user\"></span><span class=\"badge-text\">" + StringUtil.Substring( A595TARE_USUARIO_NOM, 1, 1) + StringUtil.Substring( A596TARE_USUARIO_APEPAT, 1, 1) + "</span></div><div class=\"css_act_badge is-icon-only\" title=\"Fecha de solicitud: " + context.localUtil.DToC( A128TARE_FECHA_SOL, 2, "/") + "\"><span class=\"badge-icon icon-sm fa fa-calendar\"></span><span class=\"badge-text\">" + StringUtil.Str( DateTimeUtil.Day( A128TARE_FECHA_SOL), 2, 0) + "/" + StringUtil.Str( DateTimeUtil.Month( A128TARE_FECHA_SOL), 2, 0) + "</span></div><div class=\"css_act_badge is-due-future\" title=\"Actividades realizadas\"><span class=\"badge-icon icon-sm fa fa-list\"></span><span class=\"badge-text\">" + StringUtil.Str( A597TARE_NRO_ACT, 6, 0) + "</span></div></span><span class=\"custom-field-front-badges js-custom-field-badges\"><span></span></span><span class=\"js-plugin-badges\"><span></span></span></div>" ;
 					E241J4 ();
 					pr_default.readNext(2);
 				}
@@ -192,7 +192,7 @@ namespace GeneXus.Programs {
 
 		protected void send_integrity_lvl_hashes1J4( )
 		{
-			GxWebStd.gx_hidden_field( context, "gxhash_TARE_ID_"+sGXsfl_62_idx, GetSecureSignedToken( sGXsfl_62_idx, context.localUtil.Format( (decimal)(A122TARE_ID), "ZZZZZZZZZ9"), context));
+			GxWebStd.gx_hidden_field( context, "gxhash_TARE_ID_"+sGXsfl_62_idx, GetSecureSignedToken( sGXsfl_62_idx, context.localUtil.Format( A122TARE_ID, "ZZZZZZZZZ9"), context));
 		}
 
 		protected void RF1J5( )
@@ -206,21 +206,21 @@ namespace GeneXus.Programs {
 			}
 			wbStart = 104;
 			nGXsfl_104_idx = 1;
-			sGXsfl_104_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_104_idx), 4, 0), 4, "0");
+			sGXsfl_104_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_104_idx, 4, 0), 4, "0");
 			SubsflControlProps_1045( ) ;
 			bGXsfl_104_Refreshing = true;
 			GridestadosdestinoContainer.AddObjectProperty("GridName", "Gridestadosdestino");
 			GridestadosdestinoContainer.AddObjectProperty("CmpContext", "");
 			GridestadosdestinoContainer.AddObjectProperty("InMasterPage", "false");
 			GridestadosdestinoContainer.AddObjectProperty("Class", "FreeStyleGrid");
-			GridestadosdestinoContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( (decimal)(1), 4, 0, ".", "")));
-			GridestadosdestinoContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( (decimal)(2), 4, 0, ".", "")));
-			GridestadosdestinoContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGridestadosdestino_Backcolorstyle), 1, 0, ".", "")));
+			GridestadosdestinoContainer.AddObjectProperty("Cellpadding", StringUtil.LTrim( StringUtil.NToC( 1, 4, 0, ".", "")));
+			GridestadosdestinoContainer.AddObjectProperty("Cellspacing", StringUtil.LTrim( StringUtil.NToC( 2, 4, 0, ".", "")));
+			GridestadosdestinoContainer.AddObjectProperty("Backcolorstyle", StringUtil.LTrim( StringUtil.NToC( subGridestadosdestino_Backcolorstyle, 1, 0, ".", "")));
 			GridestadosdestinoContainer.PageSize = subGridestadosdestino_fnc_Recordsperpage( ) ;
 			if ( subGridmiembros_Islastpage != 0 )
 			{
 				GRIDMIEMBROS_nFirstRecordOnPage = (long)(subGridmiembros_fnc_Recordcount( )-subGridmiembros_fnc_Recordsperpage( ));
-				GxWebStd.gx_hidden_field( context, "GRIDMIEMBROS_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRIDMIEMBROS_nFirstRecordOnPage), 15, 0, ".", "")));
+				GxWebStd.gx_hidden_field( context, "GRIDMIEMBROS_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRIDMIEMBROS_nFirstRecordOnPage, 15, 0, ".", "")));
 				GridmiembrosContainer.AddObjectProperty("GRIDMIEMBROS_nFirstRecordOnPage", GRIDMIEMBROS_nFirstRecordOnPage);
 			}
 			gxdyncontrolsrefreshing = true;
@@ -349,49 +349,49 @@ namespace GeneXus.Programs {
 				AV23TABL_NOMBRE = cgiGet( "vTABL_NOMBRE");
 				AV22TABL_ID = (long)(context.localUtil.CToN( cgiGet( "vTABL_ID"), ".", ","));
 				AV20TABL_EST_ID = (long)(context.localUtil.CToN( cgiGet( "vTABL_EST_ID"), ".", ","));
-				if ( ( context.localUtil.CToN( cgiGet( edtavGx_tare_tipo_rol_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavGx_tare_tipo_rol_Internalname), ".", ",") > Convert.ToDecimal( 9999 )) )
+				if ( ( context.localUtil.CToN( cgiGet( edtavGx_tare_tipo_rol_Internalname), ".", ",") < 0) || ( context.localUtil.CToN( cgiGet( edtavGx_tare_tipo_rol_Internalname), ".", ",") > 9999) )
 				{
 					GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vGX_TARE_TIPO_ROL");
 					GX_FocusControl = edtavGx_tare_tipo_rol_Internalname;
 					AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
 					wbErr = true;
 					Gx_TARE_TIPO_ROL = 0;
-					AssignAttri("", false, "Gx_TARE_TIPO_ROL", StringUtil.LTrimStr( (decimal)(Gx_TARE_TIPO_ROL), 4, 0));
+					AssignAttri("", false, "Gx_TARE_TIPO_ROL", StringUtil.LTrimStr( Gx_TARE_TIPO_ROL, 4, 0));
 				}
 				else
 				{
 					Gx_TARE_TIPO_ROL = (short)(context.localUtil.CToN( cgiGet( edtavGx_tare_tipo_rol_Internalname), ".", ","));
-					AssignAttri("", false, "Gx_TARE_TIPO_ROL", StringUtil.LTrimStr( (decimal)(Gx_TARE_TIPO_ROL), 4, 0));
+					AssignAttri("", false, "Gx_TARE_TIPO_ROL", StringUtil.LTrimStr( Gx_TARE_TIPO_ROL, 4, 0));
 				}
 				Gx_TARE_DESCRIPCION = cgiGet( edtavGx_tare_descripcion_Internalname);
 				AssignAttri("", false, "Gx_TARE_DESCRIPCION", Gx_TARE_DESCRIPCION);
-				if ( ( context.localUtil.CToN( cgiGet( edtavGx_tare_id_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavGx_tare_id_Internalname), ".", ",") > Convert.ToDecimal( 9999999999L )) )
+				if ( ( context.localUtil.CToN( cgiGet( edtavGx_tare_id_Internalname), ".", ",") < 0) || ( context.localUtil.CToN( cgiGet( edtavGx_tare_id_Internalname), ".", ",") > 9999999999L) )
 				{
 					GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vGX_TARE_ID");
 					GX_FocusControl = edtavGx_tare_id_Internalname;
 					AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
 					wbErr = true;
 					Gx_TARE_ID = 0;
-					AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+					AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
 				}
 				else
 				{
 					Gx_TARE_ID = (long)(context.localUtil.CToN( cgiGet( edtavGx_tare_id_Internalname), ".", ","));
-					AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0));
+					AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
 				}
-				if ( ( context.localUtil.CToN( cgiGet( edtavTare_id_Internalname), ".", ",") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtavTare_id_Internalname), ".", ",") > Convert.ToDecimal( 9999999999L )) )
+				if ( ( context.localUtil.CToN( cgiGet( edtavTare_id_Internalname), ".", ",") < 0) || ( context.localUtil.CToN( cgiGet( edtavTare_id_Internalname), ".", ",") > 9999999999L) )
 				{
 					GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "vTARE_ID");
 					GX_FocusControl = edtavTare_id_Internalname;
 					AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
 					wbErr = true;
 					AV26TARE_ID = 0;
-					AssignAttri("", false, "AV26TARE_ID", StringUtil.LTrimStr( (decimal)(AV26TARE_ID), 10, 0));
+					AssignAttri("", false, "AV26TARE_ID", StringUtil.LTrimStr( AV26TARE_ID, 10, 0));
 				}
 				else
 				{
 					AV26TARE_ID = (long)(context.localUtil.CToN( cgiGet( edtavTare_id_Internalname), ".", ","));
-					AssignAttri("", false, "AV26TARE_ID", StringUtil.LTrimStr( (decimal)(AV26TARE_ID), 10, 0));
+					AssignAttri("", false, "AV26TARE_ID", StringUtil.LTrimStr( AV26TARE_ID, 10, 0));
 				}
 				AV31UseCod = cgiGet( edtavUsecod_Internalname);
 				AssignAttri("", false, "AV31UseCod", AV31UseCod);

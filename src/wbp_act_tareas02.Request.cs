@@ -185,8 +185,8 @@ namespace GeneXus.Programs {
 
 		protected void fix_multi_value_controls( )
 		{
-			cmbTABL_EST_NUEVO_REG.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A544TABL_EST_NUEVO_REG), 1, 0));
-			cmbTABL_EST_TIPO.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A545TABL_EST_TIPO), 4, 0));
+			cmbTABL_EST_NUEVO_REG.CurrentValue = StringUtil.Trim( StringUtil.Str( A544TABL_EST_NUEVO_REG, 1, 0));
+			cmbTABL_EST_TIPO.CurrentValue = StringUtil.Trim( StringUtil.Str( A545TABL_EST_TIPO, 4, 0));
 			cmbavTare_act_estado_play.CurrentValue = StringUtil.RTrim( AV25TARE_ACT_ESTADO_PLAY);
 		}
 
@@ -256,7 +256,7 @@ namespace GeneXus.Programs {
 			{
 				divBox_footer_Visible = 0;
 			}
-			AssignProp("", false, divBox_footer_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(divBox_footer_Visible), 5, 0), !bGXsfl_47_Refreshing);
+			AssignProp("", false, divBox_footer_Internalname, "Visible", StringUtil.LTrimStr( divBox_footer_Visible, 5, 0), !bGXsfl_47_Refreshing);
 			sendrow_473( ) ;
 			if ( isFullAjaxMode( ) && ! bGXsfl_47_Refreshing )
 			{
@@ -301,16 +301,16 @@ namespace GeneXus.Programs {
 			AV36GXV1 = 1;
 			while ( AV36GXV1 <= AV12sdt_act_estado.Count )
 			{
-				AV7Des_TABL_EST_ID = ((Sdtsdt_act_estado)AV12sdt_act_estado.Item(AV36GXV1)).gxTpr_Tabl_est_id;
-				AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( (decimal)(AV7Des_TABL_EST_ID), 10, 0));
-				lblTextestadodestino_Caption = ((Sdtsdt_act_estado)AV12sdt_act_estado.Item(AV36GXV1)).gxTpr_Tabl_est_nombre;
+				AV7Des_TABL_EST_ID = AV12sdt_act_estado.Item(AV36GXV1).gxTpr_Tabl_est_id;
+				AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( AV7Des_TABL_EST_ID, 10, 0));
+				lblTextestadodestino_Caption = AV12sdt_act_estado.Item(AV36GXV1).gxTpr_Tabl_est_nombre;
 				AssignProp("", false, lblTextestadodestino_Internalname, "Caption", lblTextestadodestino_Caption, !bGXsfl_104_Refreshing);
 				sendrow_1045( ) ;
 				if ( isFullAjaxMode( ) && ! bGXsfl_104_Refreshing )
 				{
 					DoAjaxLoad(104, GridestadosdestinoRow);
 				}
-				AV36GXV1 = (int)(AV36GXV1+1);
+				AV36GXV1 = AV36GXV1+1;
 			}
 		}
 
@@ -346,14 +346,14 @@ namespace GeneXus.Programs {
 				{
 					subGridmiembros_Linesclass = subGridmiembros_Class+"Odd";
 				}
-				subGridmiembros_Backcolor = (int)(0xFFFFFF);
+				subGridmiembros_Backcolor = 0xFFFFFF;
 			}
 			else if ( subGridmiembros_Backcolorstyle == 3 )
 			{
 				subGridmiembros_Backstyle = 1;
-				if ( ((int)((nGXsfl_36_idx) % (2))) == 0 )
+				if ( nGXsfl_36_idx % 2 == 0 )
 				{
-					subGridmiembros_Backcolor = (int)(0x0);
+					subGridmiembros_Backcolor = 0x0;
 					if ( StringUtil.StrCmp(subGridmiembros_Class, "") != 0 )
 					{
 						subGridmiembros_Linesclass = subGridmiembros_Class+"Even";
@@ -361,7 +361,7 @@ namespace GeneXus.Programs {
 				}
 				else
 				{
-					subGridmiembros_Backcolor = (int)(0xFFFFFF);
+					subGridmiembros_Backcolor = 0xFFFFFF;
 					if ( StringUtil.StrCmp(subGridmiembros_Class, "") != 0 )
 					{
 						subGridmiembros_Linesclass = subGridmiembros_Class+"Odd";
@@ -372,13 +372,13 @@ namespace GeneXus.Programs {
 			GridmiembrosRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
 			ClassString = "";
 			StyleString = "";
-			GridmiembrosRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTABL_USU_PERM_HTML_Internalname,(string)A572TABL_USU_PERM_HTML,"","",(short)2,(short)1,(short)0,(short)0,(short)80,"chr",(short)10,"row",StyleString,ClassString,"","","2097152",(short)-1,(short)0,"","",(short)-1,(bool)true,"GeneXus\\Html","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
+			GridmiembrosRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTABL_USU_PERM_HTML_Internalname,A572TABL_USU_PERM_HTML,"","",(short)2,(short)1,(short)0,(short)0,(short)80,"chr",(short)10,"row",StyleString,ClassString,"","","2097152",(short)-1,(short)0,"","",(short)-1,true,"GeneXus\\Html","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
 			GridmiembrosRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
 			GridmiembrosRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
 			send_integrity_lvl_hashes1J2( ) ;
 			GridmiembrosContainer.AddRow(GridmiembrosRow);
 			nGXsfl_36_idx = ((subGridmiembros_Islastpage==1)&&(nGXsfl_36_idx+1>subGridmiembros_fnc_Recordsperpage( )) ? 1 : nGXsfl_36_idx+1);
-			sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_36_idx), 4, 0), 4, "0");
+			sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_36_idx, 4, 0), 4, "0");
 			SubsflControlProps_362( ) ;
 		}
 
@@ -415,14 +415,14 @@ namespace GeneXus.Programs {
 				{
 					subGridestados_Linesclass = subGridestados_Class+"Odd";
 				}
-				subGridestados_Backcolor = (int)(0xFFFFFF);
+				subGridestados_Backcolor = 0xFFFFFF;
 			}
 			else if ( subGridestados_Backcolorstyle == 3 )
 			{
 				subGridestados_Backstyle = 1;
-				if ( ((int)((nGXsfl_47_idx) % (2))) == 0 )
+				if ( nGXsfl_47_idx % 2 == 0 )
 				{
-					subGridestados_Backcolor = (int)(0x0);
+					subGridestados_Backcolor = 0x0;
 					if ( StringUtil.StrCmp(subGridestados_Class, "") != 0 )
 					{
 						subGridestados_Linesclass = subGridestados_Class+"Even";
@@ -430,7 +430,7 @@ namespace GeneXus.Programs {
 				}
 				else
 				{
-					subGridestados_Backcolor = (int)(0xFFFFFF);
+					subGridestados_Backcolor = 0xFFFFFF;
 					if ( StringUtil.StrCmp(subGridestados_Class, "") != 0 )
 					{
 						subGridestados_Linesclass = subGridestados_Class+"Odd";
@@ -441,13 +441,13 @@ namespace GeneXus.Programs {
 			GridestadosRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {divSection1_Internalname+"_"+sGXsfl_47_idx,(short)1,(short)0,"px",(short)0,"px","css_act_Table_grid_estado","left","top","","","div"});
 			GridestadosRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {divSection3_Internalname+"_"+sGXsfl_47_idx,(short)1,(short)0,"px",(short)0,"px","css_act_Table_grid_cabecera","left","top","","","div"});
 			ROClassString = "Attribute";
-			GridestadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTABL_EST_ID_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A74TABL_EST_ID), 10, 0, ".", "")),context.localUtil.Format( (decimal)(A74TABL_EST_ID), "ZZZZZZZZZ9"),"","'"+""+"'"+",false,"+"'"+""+"'","","","","",edtTABL_EST_ID_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtTABL_EST_ID_Visible,(short)0,(short)0,"number","1",(short)10,"chr",(short)1,"row",(short)10,(short)0,(short)0,(short)47,(short)1,(short)-1,(short)0,(bool)true,"ID","right",(bool)false,""});
+			GridestadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTABL_EST_ID_Internalname,StringUtil.LTrim( StringUtil.NToC( A74TABL_EST_ID, 10, 0, ".", "")),context.localUtil.Format( A74TABL_EST_ID, "ZZZZZZZZZ9"),"","'"+""+"'"+",false,"+"'"+""+"'","","","","",edtTABL_EST_ID_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtTABL_EST_ID_Visible,(short)0,(short)0,"number","1",(short)10,"chr",(short)1,"row",(short)10,(short)0,(short)0,(short)47,(short)1,(short)-1,(short)0,true,"ID","right",(bool)false,""});
 			ROClassString = "css_act_Table_grid_titulo_estado";
-			GridestadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTABL_EST_NOMBRE_Internalname,A75TABL_EST_NOMBRE,"","","'"+""+"'"+",false,"+"'"+"E\\'MODIFICAR ESTADO\\'."+sGXsfl_47_idx+"'","","","","",edtTABL_EST_NOMBRE_Jsonclick,(short)5,"css_act_Table_grid_titulo_estado","",ROClassString,"","",(short)1,(short)0,(short)0,"text","",(short)40,"chr",(short)1,"row",(short)40,(short)0,(short)0,(short)47,(short)1,(short)-1,(short)-1,(bool)true,"","left",(bool)true,""});
-			GridestadosRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbTABL_EST_NUEVO_REG,cmbTABL_EST_NUEVO_REG_Internalname,StringUtil.Trim( StringUtil.Str( (decimal)(A544TABL_EST_NUEVO_REG), 1, 0)),(short)1,cmbTABL_EST_NUEVO_REG_Jsonclick,(short)0,"'"+""+"'"+",false,"+"'"+""+"'","int","",cmbTABL_EST_NUEVO_REG.Visible,(short)0,(short)0,(short)0,(short)0,"em",(short)0,"","","Attribute","","","","",(bool)true});
-			cmbTABL_EST_NUEVO_REG.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A544TABL_EST_NUEVO_REG), 1, 0));
-			GridestadosRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbTABL_EST_TIPO,cmbTABL_EST_TIPO_Internalname,StringUtil.Trim( StringUtil.Str( (decimal)(A545TABL_EST_TIPO), 4, 0)),(short)1,cmbTABL_EST_TIPO_Jsonclick,(short)0,"'"+""+"'"+",false,"+"'"+""+"'","int","",cmbTABL_EST_TIPO.Visible,(short)0,(short)0,(short)0,(short)0,"em",(short)0,"","","Attribute","","","","",(bool)true});
-			cmbTABL_EST_TIPO.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A545TABL_EST_TIPO), 4, 0));
+			GridestadosRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTABL_EST_NOMBRE_Internalname,A75TABL_EST_NOMBRE,"","","'"+""+"'"+",false,"+"'"+"E\\'MODIFICAR ESTADO\\'."+sGXsfl_47_idx+"'","","","","",edtTABL_EST_NOMBRE_Jsonclick,(short)5,"css_act_Table_grid_titulo_estado","",ROClassString,"","",(short)1,(short)0,(short)0,"text","",(short)40,"chr",(short)1,"row",(short)40,(short)0,(short)0,(short)47,(short)1,(short)-1,(short)-1,true,"","left",true,""});
+			GridestadosRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbTABL_EST_NUEVO_REG,cmbTABL_EST_NUEVO_REG_Internalname,StringUtil.Trim( StringUtil.Str( A544TABL_EST_NUEVO_REG, 1, 0)),(short)1,cmbTABL_EST_NUEVO_REG_Jsonclick,(short)0,"'"+""+"'"+",false,"+"'"+""+"'","int","",cmbTABL_EST_NUEVO_REG.Visible,(short)0,(short)0,(short)0,(short)0,"em",(short)0,"","","Attribute","","","","",true});
+			cmbTABL_EST_NUEVO_REG.CurrentValue = StringUtil.Trim( StringUtil.Str( A544TABL_EST_NUEVO_REG, 1, 0));
+			GridestadosRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbTABL_EST_TIPO,cmbTABL_EST_TIPO_Internalname,StringUtil.Trim( StringUtil.Str( A545TABL_EST_TIPO, 4, 0)),(short)1,cmbTABL_EST_TIPO_Jsonclick,(short)0,"'"+""+"'"+",false,"+"'"+""+"'","int","",cmbTABL_EST_TIPO.Visible,(short)0,(short)0,(short)0,(short)0,"em",(short)0,"","","Attribute","","","","",true});
+			cmbTABL_EST_TIPO.CurrentValue = StringUtil.Trim( StringUtil.Str( A545TABL_EST_TIPO, 4, 0));
 			GridestadosRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
 			GridestadosRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {divSection4_Internalname+"_"+sGXsfl_47_idx,(short)1,(short)0,"px",(short)0,"px","css_act_Table_grid_tareas","left","top","","","div"});
 			// The nested grid is one container reused by every state row: it is emptied, loaded
@@ -466,7 +466,7 @@ namespace GeneXus.Programs {
 			send_integrity_lvl_hashes1J3( ) ;
 			GridestadosContainer.AddRow(GridestadosRow);
 			nGXsfl_47_idx = ((subGridestados_Islastpage==1)&&(nGXsfl_47_idx+1>subGridestados_fnc_Recordsperpage( )) ? 1 : nGXsfl_47_idx+1);
-			sGXsfl_47_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_47_idx), 4, 0), 4, "0");
+			sGXsfl_47_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_47_idx, 4, 0), 4, "0");
 			SubsflControlProps_473( ) ;
 		}
 
@@ -552,9 +552,9 @@ namespace GeneXus.Programs {
 			GxWebStd.gx_label_ctrl( context, lblTxt_cabecera_Internalname, lblTxt_cabecera_Caption, "", "TextBlock", 1, 1);
 			GxWebStd.gx_div_end( context);
 			GxWebStd.gx_div_start( context, divModal_body_Internalname, "modal-body");
-			GxWebStd.gx_single_line_edit( context, edtavGx_tare_tipo_rol_Internalname, StringUtil.LTrimStr( (decimal)(Gx_TARE_TIPO_ROL), 4, 0), "", "Attribute", edtavGx_tare_tipo_rol_Visible, edtavGx_tare_tipo_rol_Enabled);
+			GxWebStd.gx_single_line_edit( context, edtavGx_tare_tipo_rol_Internalname, StringUtil.LTrimStr( Gx_TARE_TIPO_ROL, 4, 0), "", "Attribute", edtavGx_tare_tipo_rol_Visible, edtavGx_tare_tipo_rol_Enabled);
 			GxWebStd.gx_single_line_edit( context, edtavGx_tare_descripcion_Internalname, Gx_TARE_DESCRIPCION, "", "Attribute", edtavGx_tare_descripcion_Visible, edtavGx_tare_descripcion_Enabled);
-			GxWebStd.gx_single_line_edit( context, edtavGx_tare_id_Internalname, StringUtil.LTrimStr( (decimal)(Gx_TARE_ID), 10, 0), "", "Attribute", edtavGx_tare_id_Visible, edtavGx_tare_id_Enabled);
+			GxWebStd.gx_single_line_edit( context, edtavGx_tare_id_Internalname, StringUtil.LTrimStr( Gx_TARE_ID, 10, 0), "", "Attribute", edtavGx_tare_id_Visible, edtavGx_tare_id_Enabled);
 			GxWebStd.gx_grid( context, subGridestadosdestino_Internalname, GridestadosdestinoContainer);
 			GxWebStd.gx_div_start( context, divSection9_Internalname, "Section");
 			GxWebStd.gx_label_ctrl( context, lblTextblock2_Internalname, "Editar Tarea", "'"+""+"'"+",false,"+"'"+"E\\'EDITAR TAREA 2\\'"+"'", "css_act_link_list", 1, 0);
@@ -565,7 +565,7 @@ namespace GeneXus.Programs {
 			GxWebStd.gx_div_end( context);
 			GxWebStd.gx_div_end( context);
 			GxWebStd.gx_label_ctrl( context, lblHtml_modal_Internalname, lblHtml_modal_Caption, "", "TextBlock", 1, 1);
-			GxWebStd.gx_single_line_edit( context, edtavTare_id_Internalname, StringUtil.LTrimStr( (decimal)(AV26TARE_ID), 10, 0), "", "Attribute", edtavTare_id_Visible, edtavTare_id_Enabled);
+			GxWebStd.gx_single_line_edit( context, edtavTare_id_Internalname, StringUtil.LTrimStr( AV26TARE_ID, 10, 0), "", "Attribute", edtavTare_id_Visible, edtavTare_id_Enabled);
 			GxWebStd.gx_single_line_edit( context, edtavUsecod_Internalname, AV31UseCod, "", "Attribute", edtavUsecod_Visible, edtavUsecod_Enabled);
 			GxWebStd.gx_div_end( context);
 			SendHiddenVars1J2( ) ;
@@ -582,11 +582,11 @@ namespace GeneXus.Programs {
 			GxWebStd.gx_hidden_field( context, "vTABL_USUARIO", StringUtil.RTrim( AV24TABL_USUARIO));
 			GxWebStd.gx_hidden_field( context, "vTABL_DESCRIPCION", AV19TABL_DESCRIPCION);
 			GxWebStd.gx_hidden_field( context, "vTABL_NOMBRE", AV23TABL_NOMBRE);
-			GxWebStd.gx_hidden_field( context, "vTABL_ID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV22TABL_ID), 10, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "vTABL_EST_ID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV20TABL_EST_ID), 10, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_36", StringUtil.LTrim( StringUtil.NToC( (decimal)(nGXsfl_36_idx-1), 8, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_47", StringUtil.LTrim( StringUtil.NToC( (decimal)(nGXsfl_47_idx-1), 8, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_104", StringUtil.LTrim( StringUtil.NToC( (decimal)(nGXsfl_104_idx-1), 8, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "vTABL_ID", StringUtil.LTrim( StringUtil.NToC( AV22TABL_ID, 10, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "vTABL_EST_ID", StringUtil.LTrim( StringUtil.NToC( AV20TABL_EST_ID, 10, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_36", StringUtil.LTrim( StringUtil.NToC( nGXsfl_36_idx-1, 8, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_47", StringUtil.LTrim( StringUtil.NToC( nGXsfl_47_idx-1, 8, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "nRC_GXsfl_104", StringUtil.LTrim( StringUtil.NToC( nGXsfl_104_idx-1, 8, 0, ".", "")));
 		}
 
 		/// <summary>
@@ -606,7 +606,7 @@ namespace GeneXus.Programs {
 				Match kind = Regex.Match(GX_msglist.getItemText(idxLst), "\\[\\[(\\w+)\\]\\]");
 				string text = Regex.Replace(GX_msglist.getItemText(idxLst), "\\s*\\[\\[\\w+\\]\\]", "");
 				context.WriteHtmlText( "<div class=\"gx-message"+(kind.Success ? " alert-"+kind.Groups[1].Value : "")+"\">"+text+"</div>") ;
-				idxLst = (int)(idxLst+1);
+				idxLst = idxLst+1;
 			}
 			context.WriteHtmlText( "</div>") ;
 		}

@@ -42,16 +42,16 @@ namespace GeneXus.Programs {
             {
                subGridtareas_Linesclass = subGridtareas_Class+"Odd";
             }
-            subGridtareas_Backcolor = (int)(0xFFFFFF);
+            subGridtareas_Backcolor = 0xFFFFFF;
          }
          else if ( subGridtareas_Backcolorstyle == 3 )
          {
             subGridtareas_Backstyle = 1;
             // In alternating style, even indexes get color 0x0 with class "Even" and odd indexes
             // get 0xFFFFFF with class "Odd".
-            if ( ((int)((nGXsfl_62_idx) % (2))) == 0 )
+            if ( nGXsfl_62_idx % 2 == 0 )
             {
-               subGridtareas_Backcolor = (int)(0x0);
+               subGridtareas_Backcolor = 0x0;
                if ( StringUtil.StrCmp(subGridtareas_Class, "") != 0 )
                {
                   subGridtareas_Linesclass = subGridtareas_Class+"Even";
@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
             }
             else
             {
-               subGridtareas_Backcolor = (int)(0xFFFFFF);
+               subGridtareas_Backcolor = 0xFFFFFF;
                if ( StringUtil.StrCmp(subGridtareas_Class, "") != 0 )
                {
                   subGridtareas_Linesclass = subGridtareas_Class+"Odd";
@@ -82,32 +82,32 @@ namespace GeneXus.Programs {
          GridtareasRow.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblOpciones_estado_html_Internalname,lblOpciones_estado_html_Caption,"","",lblOpciones_estado_html_Jsonclick,"'"+""+"'"+",false,"+"'"+"EOPCIONES_ESTADO_HTML.CLICK."+sGXsfl_62_idx+"'","","TextBlock",(short)5,"",(short)1,(short)1,(short)1});
          /* Div Start */
          GridtareasRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
-         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_DESCRIPCION_Internalname,"Descripción"," AttributeLabel",(short)0,(bool)true});
+         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_DESCRIPCION_Internalname,"Descripción"," AttributeLabel",(short)0,true});
          ClassString = "Attribute";
          StyleString = "";
-         GridtareasRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTARE_DESCRIPCION_Internalname,(string)A598TARE_DESCRIPCION,"","",(short)0,(int)edtTARE_DESCRIPCION_Visible,(short)0,(short)0,(short)80,"chr",(short)5,"row",StyleString,ClassString,"","","400",(short)-1,(short)0,"","Descripción de la tarea a realizar",(short)-1,(bool)true,"","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
+         GridtareasRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTARE_DESCRIPCION_Internalname,A598TARE_DESCRIPCION,"","",(short)0,edtTARE_DESCRIPCION_Visible,(short)0,(short)0,(short)80,"chr",(short)5,"row",StyleString,ClassString,"","","400",(short)-1,(short)0,"","Descripción de la tarea a realizar",(short)-1,true,"","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          /* Text block */
          GridtareasRow.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTxt_tarea_Internalname,lblTxt_tarea_Caption,"","",lblTxt_tarea_Jsonclick,"'"+""+"'"+",false,"+"'"+"E\\'EDITAR TAREA\\'."+sGXsfl_62_idx+"'","","css_act_Table_grid_titulo",(short)5,"",(short)1,(short)1,(short)0});
          /* Div Start */
          GridtareasRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
-         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_DATOS_HTML_Internalname,"Datos HTML"," ",(short)0,(bool)true});
+         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_DATOS_HTML_Internalname,"Datos HTML"," ",(short)0,true});
          ClassString = "";
          StyleString = "";
          // The rich details field uses the GeneXus\Html control, with a length limit of 2097152.
-         GridtareasRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTARE_DATOS_HTML_Internalname,(string)A594TARE_DATOS_HTML,"","",(short)2,(short)1,(short)0,(short)0,(short)80,"chr",(short)10,"row",StyleString,ClassString,"","","2097152",(short)-1,(short)0,"","",(short)-1,(bool)true,"GeneXus\\Html","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
+         GridtareasRow.AddColumnProperties("html_textarea", 1, isAjaxCallMode( ), new Object[] {edtTARE_DATOS_HTML_Internalname,A594TARE_DATOS_HTML,"","",(short)2,(short)1,(short)0,(short)0,(short)80,"chr",(short)10,"row",StyleString,ClassString,"","","2097152",(short)-1,(short)0,"","",(short)-1,true,"GeneXus\\Html","'"+""+"'"+",false,"+"'"+""+"'",(short)0});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          /* Div Start */
          GridtareasRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
-         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_ID_Internalname,"Tarea Id"," AttributeLabel",(short)0,(bool)true});
+         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_ID_Internalname,"Tarea Id"," AttributeLabel",(short)0,true});
          ROClassString = "Attribute";
          // The identifier is sent both as a trimmed plain number and formatted with the
          // "ZZZZZZZZZ9" picture, which allows up to 10 digits.
-         GridtareasRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTARE_ID_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A122TARE_ID), 10, 0, ".", "")),context.localUtil.Format( (decimal)(A122TARE_ID), "ZZZZZZZZZ9"),"","'"+""+"'"+",false,"+"'"+""+"'","","","","",edtTARE_ID_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtTARE_ID_Visible,(short)0,(short)0,"number","1",(short)10,"chr",(short)1,"row",(short)10,(short)0,(short)0,(short)62,(short)1,(short)-1,(short)0,(bool)true,"ID","right",(bool)false,""});
+         GridtareasRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTARE_ID_Internalname,StringUtil.LTrim( StringUtil.NToC( A122TARE_ID, 10, 0, ".", "")),context.localUtil.Format( A122TARE_ID, "ZZZZZZZZZ9"),"","'"+""+"'"+",false,"+"'"+""+"'","","","","",edtTARE_ID_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtTARE_ID_Visible,(short)0,(short)0,"number","1",(short)10,"chr",(short)1,"row",(short)10,(short)0,(short)0,(short)62,(short)1,(short)-1,(short)0,true,"ID","right",(bool)false,""});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          /* Div Start */
          GridtareasRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
-         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {cmbavTare_act_estado_play_Internalname,"Estado Activo?"," AttributeLabel",(short)0,(bool)true});
+         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {cmbavTare_act_estado_play_Internalname,"Estado Activo?"," AttributeLabel",(short)0,true});
          // Focus handlers are attached only while the combo is both enabled and visible; otherwise
          // a single space is used instead.
          TempTags = " " + ((cmbavTare_act_estado_play.Enabled!=0)&&(cmbavTare_act_estado_play.Visible!=0) ? " onfocus=\"gx.evt.onfocus(this, 76,'',false,'"+sGXsfl_62_idx+"',62)\"" : " ");
@@ -129,19 +129,19 @@ namespace GeneXus.Programs {
             }
          }
          /* ComboBox */
-         GridtareasRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbavTare_act_estado_play,cmbavTare_act_estado_play_Internalname,StringUtil.RTrim( AV25TARE_ACT_ESTADO_PLAY),(short)1,cmbavTare_act_estado_play_Jsonclick,(short)0,"'"+""+"'"+",false,"+"'"+""+"'","svchar","",cmbavTare_act_estado_play.Visible,(short)1,(short)0,(short)0,(short)0,"em",(short)0,"","","Attribute","","",TempTags+" onchange=\";gx.evt.onchange(this, event)\" "+((cmbavTare_act_estado_play.Enabled!=0)&&(cmbavTare_act_estado_play.Visible!=0) ? " onblur=\";gx.evt.onblur(this,76);\"" : " "),"",(bool)true});
+         GridtareasRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {cmbavTare_act_estado_play,cmbavTare_act_estado_play_Internalname,StringUtil.RTrim( AV25TARE_ACT_ESTADO_PLAY),(short)1,cmbavTare_act_estado_play_Jsonclick,(short)0,"'"+""+"'"+",false,"+"'"+""+"'","svchar","",cmbavTare_act_estado_play.Visible,(short)1,(short)0,(short)0,(short)0,"em",(short)0,"","","Attribute","","",TempTags+" onchange=\";gx.evt.onchange(this, event)\" "+((cmbavTare_act_estado_play.Enabled!=0)&&(cmbavTare_act_estado_play.Visible!=0) ? " onblur=\";gx.evt.onblur(this,76);\"" : " "),"",true});
          cmbavTare_act_estado_play.CurrentValue = StringUtil.RTrim( AV25TARE_ACT_ESTADO_PLAY);
          // The combo's value list is pushed to the client; the last argument is false while the
          // grid is refreshing.
-         AssignProp("", false, cmbavTare_act_estado_play_Internalname, "Values", (string)(cmbavTare_act_estado_play.ToJavascriptSource()), !bGXsfl_62_Refreshing);
+         AssignProp("", false, cmbavTare_act_estado_play_Internalname, "Values", cmbavTare_act_estado_play.ToJavascriptSource(), !bGXsfl_62_Refreshing);
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          /* Text block */
          GridtareasRow.AddColumnProperties("label", 1, isAjaxCallMode( ), new Object[] {lblTare_play_html_Internalname,lblTare_play_html_Caption,"","",lblTare_play_html_Jsonclick,"'"+""+"'"+",false,"+"'"+"E\\'CAMBIAR PLAY\\'."+sGXsfl_62_idx+"'","","TextBlock",(short)5,"",(short)1,(short)1,(short)1});
          /* Div Start */
          GridtareasRow.AddColumnProperties("div_start", -1, isAjaxCallMode( ), new Object[] {"",(short)1,(short)0,"px",(short)0,"px"," gx-attribute","left","top","","","div"});
-         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_USUCONS_Internalname,"Usuario de Consulta"," AttributeLabel",(short)0,(bool)true});
+         GridtareasRow.AddColumnProperties("html_label", -1, isAjaxCallMode( ), new Object[] {edtTARE_USUCONS_Internalname,"Usuario de Consulta"," AttributeLabel",(short)0,true});
          ROClassString = "Attribute";
-         GridtareasRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTARE_USUCONS_Internalname,A137TARE_USUCONS,"","","'"+""+"'"+",false,"+"'"+""+"'","","","","",edtTARE_USUCONS_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtTARE_USUCONS_Visible,(short)0,(short)0,"text","",(short)20,"chr",(short)1,"row",(short)20,(short)0,(short)0,(short)62,(short)1,(short)-1,(short)-1,(bool)true,"","left",(bool)true,""});
+         GridtareasRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtTARE_USUCONS_Internalname,A137TARE_USUCONS,"","","'"+""+"'"+",false,"+"'"+""+"'","","","","",edtTARE_USUCONS_Jsonclick,(short)0,"Attribute","",ROClassString,"","",edtTARE_USUCONS_Visible,(short)0,(short)0,"text","",(short)20,"chr",(short)1,"row",(short)20,(short)0,(short)0,(short)62,(short)1,(short)-1,(short)-1,true,"","left",true,""});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
          GridtareasRow.AddColumnProperties("div_end", -1, isAjaxCallMode( ), new Object[] {"left","top","div"});
@@ -157,7 +157,7 @@ namespace GeneXus.Programs {
          // The row suffix is the inner index zero-padded to four digits followed by the outer
          // grid's suffix, so control names stay unique per status group. Example: inner index 3
          // inside outer suffix "0002" gives "00030002".
-         sGXsfl_62_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_62_idx), 4, 0), 4, "0") + sGXsfl_47_idx;
+         sGXsfl_62_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_62_idx, 4, 0), 4, "0") + sGXsfl_47_idx;
          // Control names are recomputed from the advanced suffix so that the next row's controls
          // are named for that row, not for the one just sent.
          SubsflControlProps_624( ) ;
