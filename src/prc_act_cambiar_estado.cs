@@ -36,40 +36,40 @@ namespace GeneXus.Programs
       public void execute( long aP0_TABL_ID ,
                            long aP1_TARE_ESTADO ,
                            long aP2_TARE_ID ,
-                           out short aP3_c )
+                           out short aP3_Cambiado )
       {
          this.AV10TABL_ID = aP0_TABL_ID;
          this.AV11TARE_ESTADO = aP1_TARE_ESTADO;
          this.AV8TARE_ID = aP2_TARE_ID;
-         this.AV16c = 0 ;
+         this.AV16Cambiado = 0 ;
          initialize();
          executePrivate();
-         aP3_c=this.AV16c;
+         aP3_Cambiado=this.AV16Cambiado;
       }
 
       public short executeUdp( long aP0_TABL_ID ,
                                long aP1_TARE_ESTADO ,
                                long aP2_TARE_ID )
       {
-         execute(aP0_TABL_ID, aP1_TARE_ESTADO, aP2_TARE_ID, out aP3_c);
-         return AV16c ;
+         execute(aP0_TABL_ID, aP1_TARE_ESTADO, aP2_TARE_ID, out aP3_Cambiado);
+         return AV16Cambiado ;
       }
 
       public void executeSubmit( long aP0_TABL_ID ,
                                  long aP1_TARE_ESTADO ,
                                  long aP2_TARE_ID ,
-                                 out short aP3_c )
+                                 out short aP3_Cambiado )
       {
          prc_act_cambiar_estado objprc_act_cambiar_estado;
          objprc_act_cambiar_estado = new prc_act_cambiar_estado();
          objprc_act_cambiar_estado.AV10TABL_ID = aP0_TABL_ID;
          objprc_act_cambiar_estado.AV11TARE_ESTADO = aP1_TARE_ESTADO;
          objprc_act_cambiar_estado.AV8TARE_ID = aP2_TARE_ID;
-         objprc_act_cambiar_estado.AV16c = 0 ;
+         objprc_act_cambiar_estado.AV16Cambiado = 0 ;
          objprc_act_cambiar_estado.context.SetSubmitInitialConfig(context);
          objprc_act_cambiar_estado.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objprc_act_cambiar_estado);
-         aP3_c=this.AV16c;
+         aP3_Cambiado=this.AV16Cambiado;
       }
 
       private void executePrivateCatch( Object stateInfo )
@@ -117,7 +117,7 @@ namespace GeneXus.Programs
          /* Execute user subroutine: 'CARGAR_PLAY_AUTOMATED' */
          S121 ();
          if (returnInSub) return;
-         AV16c = 0;
+         AV16Cambiado = 0;
          /* Using cursor P002J2 */
          pr_default.execute(0, new Object[] {AV10TABL_ID, AV11TARE_ESTADO});
          while ( (pr_default.getStatus(0) != 101) )
@@ -127,13 +127,13 @@ namespace GeneXus.Programs
             A75TABL_EST_NOMBRE = P002J2_A75TABL_EST_NOMBRE[0];
             n75TABL_EST_NOMBRE = P002J2_n75TABL_EST_NOMBRE[0];
             AV14TABL_EST_NOMBRE = A75TABL_EST_NOMBRE;
-            AV16c = 1;
+            AV16Cambiado = 1;
             break;
          }
          pr_default.close(0);
-         if ( AV16c == 1 )
+         if ( AV16Cambiado == 1 )
          {
-            AV16c = 0;
+            AV16Cambiado = 0;
             /* Using cursor P002J3 */
             pr_default.execute(1, new Object[] {AV10TABL_ID, AV8TARE_ID});
             while ( (pr_default.getStatus(1) != 101) )
@@ -150,7 +150,7 @@ namespace GeneXus.Programs
                AV13TARE_DESCRIPCION = A598TARE_DESCRIPCION;
                A123TARE_ESTADO = AV11TARE_ESTADO;
                n123TARE_ESTADO = false;
-               AV16c = 1;
+               AV16Cambiado = 1;
                /* Using cursor P002J4 */
                pr_default.execute(2, new Object[] {n123TARE_ESTADO, A123TARE_ESTADO, A71TABL_ID, A122TARE_ID});
                pr_default.close(2);
@@ -159,7 +159,7 @@ namespace GeneXus.Programs
             }
             pr_default.close(1);
          }
-         if ( AV16c == 1 )
+         if ( AV16Cambiado == 1 )
          {
             Gx_msg = "La tarea <B>" + HttpUtility.HtmlEncode(AV13TARE_DESCRIPCION) + "</B> ha pasado del estado <B>" + HttpUtility.HtmlEncode(AV15TARE_EST_NOMBRE) + "</B> al estado <B>" + HttpUtility.HtmlEncode(AV14TABL_EST_NOMBRE) + "</B>.[[success]]";
          }
@@ -274,7 +274,7 @@ namespace GeneXus.Programs
          context.Gx_err = 0;
       }
 
-      private short AV16c ;
+      private short AV16Cambiado ;
       private int AV22coderror ;
       private long AV10TABL_ID ;
       private long AV11TARE_ESTADO ;
@@ -334,7 +334,7 @@ namespace GeneXus.Programs
       private string[] P002J5_A582TARE_ACT_DESCRIPCION ;
       private bool[] P002J5_n582TARE_ACT_DESCRIPCION ;
       private long[] P002J5_A130TARE_ACT_ID ;
-      private short aP3_c ;
+      private short aP3_Cambiado ;
    }
 
    public class prc_act_cambiar_estado__default : DataStoreHelperBase, IDataStoreHelper

@@ -195,15 +195,16 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// Moves task Gx_TARE_ID to the target state AV7Des_TABL_EST_ID. The form is refreshed only
-      /// when the procedure returns code 1. The state-picker modal is hidden in either case.
+      /// when the procedure reports the change as made (1). The state-picker modal is hidden in
+      /// either case.
       /// </summary>
       protected void E211J2( )
       {
-         new prc_act_cambiar_estado(context ).execute(  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  AV6coderror) ;
+         new prc_act_cambiar_estado(context ).execute(  AV22TABL_ID,  AV7Des_TABL_EST_ID,  Gx_TARE_ID, out  AV6Cambiado) ;
          AssignAttri("", false, "AV22TABL_ID", StringUtil.LTrimStr( AV22TABL_ID, 10, 0));
          AssignAttri("", false, edtavDes_tabl_est_id_Internalname, StringUtil.LTrimStr( AV7Des_TABL_EST_ID, 10, 0));
          AssignAttri("", false, "Gx_TARE_ID", StringUtil.LTrimStr( Gx_TARE_ID, 10, 0));
-         if ( AV6coderror == 1 )
+         if ( AV6Cambiado == 1 )
          {
             context.DoAjaxRefreshForm();
          }

@@ -193,7 +193,7 @@ namespace GeneXus.Programs {
       private int subGridestadosdestino_Islastpage ;
       private int A597TARE_NRO_ACT ;
       private int edtTARE_DESCRIPCION_Visible ;
-      private short AV6coderror ;
+      private short AV6Cambiado ;
       private int divBox_footer_Visible ;
       private int subGridmiembros_Selectedindex ;
       private int subGridmiembros_Selectioncolor ;

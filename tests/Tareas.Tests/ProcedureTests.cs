@@ -28,10 +28,10 @@ namespace Tareas.Tests
          return TestDb.Scalar("SELECT TARE_ACT_ESTADO_PLAY FROM TMTAREAS30 WHERE TABL_ID = 1 AND TARE_ID = 5 AND TARE_ACT_ID = " + actId);
       }
 
-      static string CambiarEstado( long estado, out short c )
+      static string CambiarEstado( long estado, out short cambiado )
       {
          GxContext context = new GxContext();
-         new prc_act_cambiar_estado(context).execute(1, estado, 5, out c);
+         new prc_act_cambiar_estado(context).execute(1, estado, 5, out cambiado);
          context.CloseConnections();
          GXProcedure.WaitSubmitted();
          return context.GX_msglist.getItemText(context.GX_msglist.ItemCount);
@@ -57,11 +57,11 @@ namespace Tareas.Tests
       {
          TestDb.Open(Tablero);
          TestDb.Request("POST", "", "ana").Session["SES_NOMBRE_USUARIO"] = "Ana Rojas";
-         short c;
+         short cambiado;
 
-         string msg = CambiarEstado(2, out c);
+         string msg = CambiarEstado(2, out cambiado);
 
-         Assert.Equal(1, c);
+         Assert.Equal(1, cambiado);
          Assert.Equal("La tarea <B>Informe</B> ha pasado del estado <B>Pendiente</B> al estado <B>Hecho</B>.[[success]]", msg);
          Assert.Equal("2", Estado());
          Assert.Equal("S", Play(1));
@@ -70,7 +70,7 @@ namespace Tareas.Tests
             TestDb.Scalar("SELECT AudUsu || '|' || AudUsuNom || '|' || AudPgm || '|' || AudPgmDes || '|' || AudMsg FROM ACTAUDI10"));
 
          TestDb.Execute("UPDATE TMTAREAS10 SET TARE_DESCRIPCION = 'Informe <anual> & anexos'");
-         Assert.StartsWith("La tarea <B>Informe &lt;anual&gt; &amp; anexos</B>", CambiarEstado(1, out c));
+         Assert.StartsWith("La tarea <B>Informe &lt;anual&gt; &amp; anexos</B>", CambiarEstado(1, out cambiado));
       }
 
       [Fact]
@@ -78,10 +78,10 @@ namespace Tareas.Tests
       {
          TestDb.Open(Tablero);
          TestDb.Request("POST", "", "ana");
-         short c;
+         short cambiado;
 
-         Assert.Equal("No se ha podido realizar el cambio de estado [[danger]]", CambiarEstado(9, out c));
-         Assert.Equal(0, c);
+         Assert.Equal("No se ha podido realizar el cambio de estado [[danger]]", CambiarEstado(9, out cambiado));
+         Assert.Equal(0, cambiado);
          Assert.Equal("1", Estado());
       }
 
@@ -89,19 +89,19 @@ namespace Tareas.Tests
       public void CambiarEstadoSinSesionEntraConLasCookiesORechaza( )
       {
          TestDb.Open(Tablero);
-         short c;
+         short cambiado;
 
          TestDb.Request("POST", "", null);
-         Assert.Equal("Se perdió la sesión del usuario, por favor vuelva a conectarse [[danger]]", CambiarEstado(2, out c));
+         Assert.Equal("Se perdió la sesión del usuario, por favor vuelva a conectarse [[danger]]", CambiarEstado(2, out cambiado));
          Assert.Equal("1", Estado());
 
          GxWebRequest request = TestDb.Request("POST", "", null);
          request.Cookies["ID_CERRAR_SESION"] = Encriptar("1");
          request.Cookies["ID_USER"] = Encriptar("ana");
          request.Cookies["ID_CLAVE"] = Encriptar("clave1");
-         CambiarEstado(2, out c);
+         CambiarEstado(2, out cambiado);
 
-         Assert.Equal(1, c);
+         Assert.Equal(1, cambiado);
          Assert.Equal("2", Estado());
          Assert.Equal("ana", request.Session["SES_CODIGO_USUARIO"]);
          Assert.Equal("Ana Rojas", request.Session["SES_NOMBRE_USUARIO"]);
