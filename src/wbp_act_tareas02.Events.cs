@@ -283,7 +283,8 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// The play button uses AV25TARE_ACT_ESTADO_PLAY. When it is "S", the activity-log form opens
-      /// for the task. Any other value starts the activity straight away and refreshes the form.
+      /// for the task. Any other value ("P", the user's activity in play) goes to
+      /// prc_act_iniciar_actividad, which stops the running activity, and refreshes the form.
       /// </summary>
       protected void E261J2( )
       {
