@@ -1,8 +1,6 @@
 using System;
-using System.Data;
 using System.Runtime.CompilerServices;
 using System.Resources;
-using System.Threading;
 using System.Xml.Serialization;
 using GeneXus.Application;
 using GeneXus.Data;
